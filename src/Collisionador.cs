@@ -54,8 +54,8 @@ public class Collisionador : MonoBehaviour
         // The count only grows, so the glass never returns to an earlier stage.
         this.NumeroImpactos++;
 
-        // Hits 1 to 3 show stage 1, hits 4 to 6 keep stage 1, and from the 7th hit on stage 3 is
-        // shown. Cristales needs at least four entries, and index 2 is never turned on here.
+        // Hits 1 to 3 show stage 1, hits 4 to 6 stage 2, and from the 7th hit on stage 3 is
+        // shown. Cristales needs at least four entries.
         if (this.NumeroImpactos <= 3)
         {
             this.Cristales[0].SetActive(false);
@@ -64,9 +64,9 @@ public class Collisionador : MonoBehaviour
         
         else if (this.NumeroImpactos > 3 && this.NumeroImpactos < 7)
         {
-            this.Cristales[1].SetActive(true);
+            this.Cristales[1].SetActive(false);
             this.Cristales[0].SetActive(false);
-            this.Cristales[2].SetActive(false);
+            this.Cristales[2].SetActive(true);
             this.Cristales[3].SetActive(false);
         }
             

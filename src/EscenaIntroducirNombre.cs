@@ -83,7 +83,7 @@ public class EscenaIntroducirNombre : MonoBehaviour
 			
 			//Guardar en ppio el nombre escrito para la clasificacion con el jugador
 			PlayerPrefs.SetString ("NombrePiloto", NombreIntroducidoTextField);
-			Application.LoadLevel("ESCENA_INTERMEDIA_CARRERA");
+			Application.LoadLevel("MENU_CARS");
 			}
 	
 	}

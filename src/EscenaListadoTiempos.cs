@@ -178,7 +178,7 @@ public class EscenaListadoTiempos : UnityEngine.MonoBehaviour
 		var form = new UnityEngine.WWWForm();
 		form.AddField("action","show_highscore");
 		form.AddField("circuito",Circuito);
-		var url = "http://www.scores.example/Unity3D/HighScoreTruckRacingNitro.php";
+		var url = "http://www.truckscores.example/Unity3D/HighScoreTruckRacingNitro.php";
 		
 		var w = new UnityEngine.WWW(url,form);
 		if (w == null) UnityEngine.Debug.Log("ERROR");

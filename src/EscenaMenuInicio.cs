@@ -229,7 +229,7 @@ public class EscenaMenuInicio : MonoBehaviour
         {
             EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip, 1);
             VariablesGlobales.ModoJuego = "VUELTA_RAPIDA";
-            Application.LoadLevel("MENU_CIRCUITOS");
+            Application.LoadLevel("MENU_CARS");
         }
         else
         {
