@@ -125,8 +125,11 @@ namespace UnityEngine
 
 		internal static IEnumerable<BoxCollider> Cajas()
 		{
-			return Motor.Objetos.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponentsInChildren<BoxCollider>()
-				.Where(b => b.gameObject == g && b.Activo));
+			List<BoxCollider> cajas = new List<BoxCollider>();
+			foreach (GameObject g in Motor.Objetos)
+				if (g.activeInHierarchy)
+					foreach (Component c in g.Componentes) if (c is BoxCollider b && b.Activo) cajas.Add(b);
+			return cajas;
 		}
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)
