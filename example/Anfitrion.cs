@@ -27,9 +27,9 @@ public static class Anfitrion
 		Motor.Toques = ninguno;
 	}
 
-	static Touch Toque(TouchPhase fase, Vector2 p, Vector2 delta = default(Vector2), int dedo = 0)
+	static Touch Toque(TouchPhase fase, Vector2 p, Vector2 delta = default(Vector2))
 	{
-		return new Touch { fingerId = dedo, phase = fase, position = p, deltaPosition = delta, deltaTime = 0.02f };
+		return new Touch { phase = fase, position = p, deltaPosition = delta, deltaTime = 0.02f };
 	}
 
 	/// <summary>The centre of the visible GUITexture, else of the 3D button, with that name.</summary>
@@ -59,7 +59,7 @@ public static class Anfitrion
 		for (int f = 0; f < frames; f++)
 		{
 			TouchPhase fase = f == 0 ? TouchPhase.Began : f == frames - 1 ? TouchPhase.Ended : TouchPhase.Stationary;
-			Frame(puntos.Select((p, i) => Toque(fase, p, default(Vector2), i)).ToArray());
+			Frame(puntos.Select(p => Toque(fase, p)).ToArray());
 		}
 		Frame();
 	}

@@ -91,10 +91,7 @@ namespace UnityEngine
 		}
 	}
 
-	public sealed class ContactPoint
-	{
-		public Vector3 point;
-	}
+	public sealed class ContactPoint { }
 
 	public sealed class Collision
 	{
@@ -105,8 +102,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public float distance;
-		public Vector3 point;
 	}
 
 	public sealed class Camera : Behaviour
@@ -142,7 +137,7 @@ namespace UnityEngine
 				if (t >= 0 && t <= distance && t < mejor)
 				{
 					mejor = t;
-					hitInfo = new RaycastHit { collider = b, distance = t, point = ray.origin + ray.direction * t };
+					hitInfo = new RaycastHit { collider = b };
 				}
 			}
 			return hitInfo.collider != null;
@@ -191,16 +186,16 @@ namespace UnityEngine
 					}
 					else if (dentro.Add((otra, caja)))
 					{
-						Enviar(rb.gameObject, "OnCollisionEnter", Choque(otra.gameObject, caja));
-						Enviar(otra.gameObject, "OnCollisionEnter", Choque(rb.gameObject, otra));
+						Enviar(rb.gameObject, "OnCollisionEnter", Choque(otra.gameObject));
+						Enviar(otra.gameObject, "OnCollisionEnter", Choque(rb.gameObject));
 					}
 				}
 			}
 		}
 
-		static Collision Choque(GameObject otro, BoxCollider caja)
+		static Collision Choque(GameObject otro)
 		{
-			return new Collision { gameObject = otro, contacts = new[] { new ContactPoint { point = caja.transform.position } } };
+			return new Collision { gameObject = otro, contacts = new[] { new ContactPoint() } };
 		}
 
 		static void Enviar(GameObject go, string mensaje, object argumento)

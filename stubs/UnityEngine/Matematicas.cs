@@ -49,7 +49,6 @@ namespace UnityEngine
 		{
 			return Eje(Vector3.up, y) * Eje(Vector3.right, x) * Eje(new Vector3(0, 0, 1), z);
 		}
-		public static Quaternion Euler(Vector3 v) { return Euler(v.x, v.y, v.z); }
 
 		static Quaternion Eje(Vector3 eje, float grados)
 		{
@@ -86,9 +85,6 @@ namespace UnityEngine
 			float m = (float)Math.Sqrt(r.x * r.x + r.y * r.y + r.z * r.z + r.w * r.w);
 			return new Quaternion(r.x / m, r.y / m, r.z / m, r.w / m);
 		}
-
-		/// <summary>The turn about the vertical axis, in degrees.</summary>
-		public float GiroVertical { get { Vector3 f = this * Vector3.forward; return (float)(Math.Atan2(f.x, f.z) * 180 / Math.PI); } }
 	}
 
 	public struct Color
@@ -130,11 +126,8 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
-		public const float PI = (float)Math.PI;
 		public static float Abs(float f) { return Math.Abs(f); }
-		public static int Abs(int i) { return Math.Abs(i); }
 		public static float Clamp(float v, float min, float max) { return v < min ? min : (v > max ? max : v); }
-		public static int Clamp(int v, int min, int max) { return v < min ? min : (v > max ? max : v); }
 		public static float Clamp01(float v) { return Clamp(v, 0, 1); }
 	}
 }

@@ -13,7 +13,6 @@ namespace UnityEngine
 
 		public static implicit operator bool(Object o) { return o is not null && !o.Destruido; }
 
-		public static Object Instantiate(Object original) { return Motor.Instanciar(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Motor.Instanciar(original, position, rotation); }
 		public static void Destroy(Object obj) { Motor.Destruir(obj); }
 		public static void DontDestroyOnLoad(Object target)
@@ -33,7 +32,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public readonly Transform transform;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -179,7 +177,7 @@ namespace UnityEngine
 		public Vector3 right { get { return rotation * Vector3.right; } }
 
 		/// <summary>Turns by Euler angles in degrees about the object's own axes.</summary>
-		public void Rotate(Vector3 eulerAngles) { localRotation = localRotation * Quaternion.Euler(eulerAngles); }
+		public void Rotate(Vector3 eulerAngles) { localRotation = localRotation * Quaternion.Euler(eulerAngles.x, eulerAngles.y, eulerAngles.z); }
 
 		public Vector3 InverseTransformPoint(Vector3 position) { return Quaternion.Inverse(rotation) * (position - this.position); }
 

@@ -18,8 +18,6 @@ namespace UnityEngine
 	{
 		readonly Task<string> peticion;
 		public string text { get; private set; } = "";
-		public string error { get; private set; }
-		public bool isDone { get { return peticion.IsCompleted; } }
 
 		public WWW(string url, WWWForm form)
 		{
@@ -44,7 +42,7 @@ namespace UnityEngine
 		internal void Esperar()
 		{
 			try { text = peticion.GetAwaiter().GetResult(); }
-			catch (Exception e) { error = e.Message; text = ""; }
+			catch (Exception e) { Motor.Imprimir("WWW: " + e.Message); text = ""; }
 		}
 	}
 }
