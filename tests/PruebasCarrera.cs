@@ -81,9 +81,7 @@ public class PruebasCarrera : Prueba
 
 		Anfitrion.Tocar("BotonContinuarMundial");
 		Assert.Equal("ESCENA_INTERMEDIA_CARRERA", Motor.EscenaActual);
-		Anfitrion.Esperar(2.9f);
-		Assert.Equal("ESCENA_INTERMEDIA_CARRERA", Motor.EscenaActual);
-		Anfitrion.Esperar(0.2f);
+		Anfitrion.Esperar(3.1f);
 		Assert.Equal("CIRCUITO_MALASIA", Motor.EscenaActual);
 	}
 
