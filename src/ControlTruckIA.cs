@@ -62,9 +62,9 @@ public class ControlTruckIA : MonoBehaviour
     {
         this.EngineTorqueInicial = this.EngineTorque;
         
-        // Lowers the center of mass by the world height minus 3.4, which makes the truck harder to
-        // roll; for example at y = 10 the value is 6.6.
-        float y = base.transform.position.y - 3.4f;
+        // Lowers the center of mass 3.4 below where the body puts it, which makes the truck harder
+        // to roll.
+        float y = base.rigidbody.centerOfMass.y - 3.4f;
         Vector3 r = base.rigidbody.centerOfMass;
         float num;
         r.y = num = y;

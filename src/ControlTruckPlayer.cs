@@ -172,7 +172,7 @@ public class ControlTruckPlayer : MonoBehaviour
 	void Start () 
 	{
 		//Variables necesarias para poder centrar el rigidbody
-		float NuevoCenterOfMass = transform.position.y - 3.4f;
+		float NuevoCenterOfMass = rigidbody.centerOfMass.y - 3.4f;
 		var NewCenterOfMass = rigidbody.centerOfMass;
 		NewCenterOfMass.y =  NuevoCenterOfMass;
 		rigidbody.centerOfMass = NewCenterOfMass;
