@@ -296,11 +296,11 @@ public class ControlTruckPlayer : MonoBehaviour
 			Velocidad = 0;
 		}
 		
-		//Desactivamos el Nitro si el boton de nitro no ha sido pulsado
-		if(!BotonNitroPulsado)
+		//Desactivamos el Nitro si el boton de nitro no ha sido pulsado o el deposito esta vacio
+		if(!BotonNitroPulsado || NivelDepositoNitro <= 0)
 		{
-			// Nitro is injected only while the button is held. Any frame without it restores the
-			// normal torque and drains the injected gauge.
+			// Nitro is injected only while the button is held and the tank is not empty. Any other
+			// frame restores the normal torque and drains the injected gauge.
 			DesactivarNitro();
 		}
 		
@@ -390,8 +390,8 @@ public class ControlTruckPlayer : MonoBehaviour
 			Velocidad = 0;
 		}
 		
-		//Desactivamos el Nitro si el boton de nitro no ha sido pulsado
-		if(!BotonNitroPulsado)
+		//Desactivamos el Nitro si el boton de nitro no ha sido pulsado o el deposito esta vacio
+		if(!BotonNitroPulsado || NivelDepositoNitro <= 0)
 		{
 			DesactivarNitro();
 		}
@@ -492,8 +492,8 @@ public class ControlTruckPlayer : MonoBehaviour
 			Velocidad = 0;
 		}
 		
-		//Desactivamos el Nitro si el boton de nitro no ha sido pulsado
-		if(!BotonNitroPulsado)
+		//Desactivamos el Nitro si el boton de nitro no ha sido pulsado o el deposito esta vacio
+		if(!BotonNitroPulsado || NivelDepositoNitro <= 0)
 		{
 			DesactivarNitro();
 		}

@@ -175,7 +175,7 @@ public class PruebasCarrera : Prueba
 	}
 
 	[Fact]
-	public void ElVelocimetroGiraConLaVelocidad()
+	public void ElVelocimetroGiraConLaVelocidadYElNitroSeAgota()
 	{
 		VariablesGlobales.ModoJuego = "VUELTA_RAPIDA";
 		Cargar("CIRCUITO_ITALIA");
@@ -190,6 +190,13 @@ public class PruebasCarrera : Prueba
 		float kmh = Camion("Player").rigidbody.velocity.magnitude * 3.6f;
 		Assert.InRange(despues, kmh - 2, kmh + 2);
 		Assert.Equal(0, Aguja("IndicadorNitroInyectado"));
+
+		// One lap's tank lasts 48 s of nitro; held on after that, the injected nitro drains away.
+		Anfitrion.Mantener(new[] { "ControlNITRO" }, 5);
+		Assert.True(Aguja("IndicadorNitroInyectado") > 100);
+		Anfitrion.Mantener(new[] { "ControlNITRO" }, 50);
+		Assert.Equal("CIRCUITO_ITALIA", Motor.EscenaActual);
+		Assert.InRange(Aguja("IndicadorNitroInyectado"), -2, 0);
 	}
 
 	[Theory]
