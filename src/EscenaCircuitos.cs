@@ -164,8 +164,12 @@ public class EscenaCircuitos : MonoBehaviour
 		
 		NingunBotonPulsado = false;
 		
-		VariablesGlobales.CircuitoVueltaRapida = Circuito;
-		VariablesGlobales.CircuitoRanking = Circuito;
+		// Only the first track touched is kept, the one whose scene loads.
+		if(CargandoEscena == false)
+		{
+			VariablesGlobales.CircuitoVueltaRapida = Circuito;
+			VariablesGlobales.CircuitoRanking = Circuito;
+		}
 		
 		StartCoroutine(CargarEscena("CIRCUITO_" + Circuito, 1f));
 	}

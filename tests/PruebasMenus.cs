@@ -124,9 +124,12 @@ public class PruebasMenus : Prueba
 		Anfitrion.Esperar(0.9f);
 		Assert.Equal("MENU_CIRCUITOS", Motor.EscenaActual);
 		Assert.Equal(1f, Buscar("MONACO").renderer.material.color.a);
-		Anfitrion.Esperar(0.12f);
+		// Another track touched during the wait is not kept.
+		Anfitrion.Tocar("SPAIN");
+		Anfitrion.Esperar(0.06f);
 		Assert.Equal("CIRCUITO_MONACO", Motor.EscenaActual);
 		Assert.Equal("MONACO", VariablesGlobales.CircuitoVueltaRapida);
+		Assert.Equal("MONACO", VariablesGlobales.CircuitoRanking);
 	}
 
 	[Fact]
