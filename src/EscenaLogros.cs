@@ -88,9 +88,6 @@ public class EscenaLogros : MonoBehaviour
 	
 	public EscenaLogros ()
 	{
-		AnchoPantalla = Screen.width;
-		AnchoFila = Screen.width / 5.5f;
-		
 		//Posicion y desplazamiento Scroll
 		selected = -1;
 		inertiaDuration = 0.5f;
@@ -98,6 +95,9 @@ public class EscenaLogros : MonoBehaviour
 	
 	public virtual void Awake ()
 	{
+		AnchoPantalla = Screen.width;
+		AnchoFila = Screen.width / 5.5f;
+		
 		//Colocamos el Titulo
 		SituarTitulo ();
 		
