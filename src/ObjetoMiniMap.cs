@@ -53,7 +53,7 @@ public class ObjetoMiniMap : MonoBehaviour {
 			//Icono de ubicacion en z.
 			transform.position = new Vector3(transform.position.x,transform.position.y, Target.transform.position.z);
 			//Icono de angulo de giro respecto al eje Y (Posicion en forma de cruceta).
-			transform.rotation = new Quaternion(transform.rotation.x,Target.transform.rotation.y,transform.rotation.z,transform.rotation.w);
+			transform.rotation = Quaternion.Euler(transform.eulerAngles.x,Target.transform.eulerAngles.y,transform.eulerAngles.z);
 		}
 	}
 }

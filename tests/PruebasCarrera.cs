@@ -171,6 +171,9 @@ public class PruebasCarrera : Prueba
 		}
 		Anfitrion.Esperar(1);
 		Assert.Equal(new[] { 0, 1, 1, 1, 1, 1, 1, 1, 1, 1 }, GameLogic.ArrayVariablesContador.Take(10).ToArray());
+		// Each minimap icon points the way its truck does.
+		foreach (GameObject rival in rivales)
+			Assert.True(Vector3.Distance(rival.transform.forward, Buscar("IconoMiniMap_" + rival.tag).transform.forward) < 0.01f, rival.tag);
 		Assert.Equal("CIRCUITO_CHINA", Motor.EscenaActual);
 	}
 

@@ -175,6 +175,19 @@ namespace UnityEngine
 			set { rotation = Quaternion.Euler(0, (float)(Math.Atan2(value.x, value.z) * 180 / Math.PI), 0); }
 		}
 		public Vector3 right { get { return rotation * Vector3.right; } }
+		/// <summary>The rotation as Euler angles in degrees, 0 to 360, in Quaternion.Euler's order.</summary>
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				Quaternion q = rotation;
+				double x = Math.Asin(Math.Clamp(2 * (q.w * q.x - q.y * q.z), -1, 1));
+				double y = Math.Atan2(2 * (q.x * q.z + q.w * q.y), 1 - 2 * (q.x * q.x + q.y * q.y));
+				double z = Math.Atan2(2 * (q.x * q.y + q.w * q.z), 1 - 2 * (q.x * q.x + q.z * q.z));
+				Func<double, float> grados = a => (float)((a * 180 / Math.PI + 360) % 360);
+				return new Vector3(grados(x), grados(y), grados(z));
+			}
+		}
 
 		/// <summary>Turns by Euler angles in degrees about the object's own axes.</summary>
 		public void Rotate(Vector3 eulerAngles) { localRotation = localRotation * Quaternion.Euler(eulerAngles.x, eulerAngles.y, eulerAngles.z); }
