@@ -189,7 +189,10 @@ public class EscenaIntroducirDatosRankingOnline : MonoBehaviour
 		 WWW w = new WWW(url,form);
 		 yield return w;
 		 
-		 TextoMensajeConectando = "DATA RECEIVED!!!";
+		 if (w.error == null)
+			 TextoMensajeConectando = "DATA RECEIVED!!!";
+		 else
+			 TextoMensajeConectando = "ERROR: " + w.error;
      }
 	 
 	

@@ -181,8 +181,8 @@ public class EscenaListadoTiempos : UnityEngine.MonoBehaviour
 		var url = "http://www.truckscores.example/Unity3D/HighScoreTruckRacingNitro.php";
 		
 		var w = new UnityEngine.WWW(url,form);
-		if (w == null) UnityEngine.Debug.Log("ERROR");
 		yield return w;
+		if (w.error != null) UnityEngine.Debug.Log("ERROR");
 		// Server response is a flat list split on "</next>": each score is three entries in order
 		// name, time, truck model. The text after the last separator is not a score.
 		received_data = (UnityScript.Lang.Array)System.Text.RegularExpressions.Regex.Split(w.text,"</next>");

@@ -54,13 +54,21 @@ public class PruebasRanking : Prueba
 	}
 
 	[Fact]
-	public void SinServidorLaListaQuedaEnLaCabeceraYLaPantallaSigueFuncionando()
+	public void SinServidorElEnvioDaErrorYLaListaQuedaEnLaCabecera()
 	{
 		TcpListener libre = new TcpListener(IPAddress.Loopback, 0);
 		libre.Start();
 		int puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
 		libre.Stop();
 		Apuntar("http://127.0.0.1:" + puerto);
+		VariablesGlobales.TiempoVueltaRapida = 75.5f;
+		Cargar("ESCENA_INTRODUCIR_DATOS_RANKING_ONLINE");
+		Anfitrion.Teclear("PEPE");
+		Anfitrion.Tocar("BotonSubirPuntuacionOnline");
+		Anfitrion.Esperar(0.02f);
+		Assert.DoesNotContain("DATA RECEIVED!!!", Motor.RegistroGUI);
+		Assert.Contains(Motor.RegistroGUI, f => f.StartsWith("ERROR: "));
+
 		Cargar("ESCENA_MOSTRAR_LISTADO_RANKING");
 		Anfitrion.Esperar(0.04f);
 		Assert.Equal("| POSITION | NAME | TIME | MODEL TRUCK |", Motor.RegistroGUI.Single(f => f.Contains("POSITION")).Substring(3));

@@ -18,6 +18,8 @@ namespace UnityEngine
 	{
 		readonly Task<string> peticion;
 		public string text { get; private set; } = "";
+		/// <summary>Null once an answer came back with a success status; else why the request failed.</summary>
+		public string error { get; private set; }
 
 		public WWW(string url, WWWForm form)
 		{
@@ -42,7 +44,7 @@ namespace UnityEngine
 		internal void Esperar()
 		{
 			try { text = peticion.GetAwaiter().GetResult(); }
-			catch (Exception e) { Motor.Imprimir("WWW: " + e.Message); text = ""; }
+			catch (Exception e) { Motor.Imprimir("WWW: " + e.Message); text = ""; error = e.Message; }
 		}
 	}
 }
