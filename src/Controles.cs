@@ -236,8 +236,8 @@ public class Controles : MonoBehaviour
 		_recuadro.width=Screen.width / 7;
 		_recuadro.height=_recuadro.width;
 		// Nitro sits one button width left of the pedal column in every mode. At 1280x720 that is
-		// x = 916, y = 144.
-		_recuadro.x = Screen.width - _recuadro.width*2;
+		// x = 897.8, y = 144.
+		_recuadro.x = Screen.width - _recuadro.width*2.1f;
 		_recuadro.y = Screen.height / 5;
 		_botonNITRO.guiTexture.pixelInset = _recuadro;
 	}

@@ -219,7 +219,7 @@ public class PruebasCarrera : Prueba
 		Cargar("CIRCUITO_SPAIN");
 		Anfitrion.Esperar(0.02f);
 		string pantalla = Anfitrion.Pantalla();
-		foreach (string boton in visibles.Append("ControlNITRO (916, 144, 182, 182) alfa 0.5"))
+		foreach (string boton in visibles.Append("ControlNITRO (897.8, 144, 182, 182) alfa 0.5"))
 			Assert.Contains("imagen " + boton + "\n", pantalla);
 		foreach (string boton in ocultos.Split(','))
 			Assert.DoesNotContain("imagen " + boton + " ", pantalla);
