@@ -1,26 +1,27 @@
+using System.Collections;
+using UnityEngine;
+
 [System.Serializable]
-public class EscenaRankingCircuitos : UnityEngine.MonoBehaviour
+public class EscenaRankingCircuitos : MonoBehaviour
 {
-	private UnityEngine.GameObject Boton_Australia;
-	private UnityEngine.GameObject Boton_Belgica;
-	private UnityEngine.GameObject Boton_Brasil;
-	private UnityEngine.GameObject Boton_China;
-	private UnityEngine.GameObject Boton_Corea;
-	private UnityEngine.GameObject Boton_Gran_Bretana;
-	private UnityEngine.GameObject Boton_India;
-	private UnityEngine.GameObject Boton_Singapur;
-	private UnityEngine.GameObject Boton_Monaco;
-	private UnityEngine.GameObject Boton_USA;
-	public UnityEngine.GUIText Titulo;
-	private UnityEngine.RaycastHit hit;
+	private GameObject Boton_Australia;
+	private GameObject Boton_Belgica;
+	private GameObject Boton_Brasil;
+	private GameObject Boton_China;
+	private GameObject Boton_Corea;
+	private GameObject Boton_Gran_Bretana;
+	private GameObject Boton_India;
+	private GameObject Boton_Singapur;
+	private GameObject Boton_Monaco;
+	private GameObject Boton_USA;
+	public GUIText Titulo;
+	private RaycastHit hit;
 	private bool CargandoEscena;
-	private UnityEngine.AudioSource EfectoSonidoBoton;
+	private AudioSource EfectoSonidoBoton;
 	private bool NingunBotonPulsado;
-	public EscenaRankingCircuitos() {
-	}
 	public virtual void Awake() {
 		SituarTitulo();
-		EfectoSonidoBoton = (UnityEngine.AudioSource)this.GetComponent(typeof(UnityEngine.AudioSource));
+		EfectoSonidoBoton = (AudioSource)GetComponent(typeof(AudioSource));
 	}
 	
 	/// <summary>
@@ -28,11 +29,11 @@ public class EscenaRankingCircuitos : UnityEngine.MonoBehaviour
 	/// load, any other hit marks no button as pressed.
 	/// </summary>
 	public virtual void Update() {
-		for (int i = 0; i < UnityEngine.Input.touchCount; i++) {
-		UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay((UnityEngine.Vector3) UnityEngine.Input.GetTouch(i).position);
+		for (int i = 0; i < Input.touchCount; i++) {
+		Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(i).position);
 		// The hit field persists between frames, so the restore step below acts on the last
 		// collider hit, even on frames with no touch.
-		if(UnityEngine.Physics.Raycast(ray, out hit, 1000000)) {
+		if(Physics.Raycast(ray, out hit, 1000000)) {
 		if(hit.collider.gameObject.name == "ABU_DHABI") {
 		AccionesPulsarBoton(hit.collider.gameObject.name);
 		} else if(hit.collider.gameObject.name == "AUSTRALIA") {
@@ -76,9 +77,9 @@ public class EscenaRankingCircuitos : UnityEngine.MonoBehaviour
 		}
 		// With no touches or a non-circuit hit, the last hit object gets full opacity back,
 		// undoing the dimming from a press.
-		if(UnityEngine.Input.touchCount == 0 || NingunBotonPulsado) {
+		if(Input.touchCount == 0 || NingunBotonPulsado) {
 		if(hit.collider != null) {
-		UnityEngine.Color color = hit.collider.gameObject.renderer.material.color;
+		Color color = hit.collider.gameObject.renderer.material.color;
 		color.a = 1.0f;
 		hit.collider.gameObject.renderer.material.color = color;
 		}
@@ -90,7 +91,7 @@ public class EscenaRankingCircuitos : UnityEngine.MonoBehaviour
 	/// frame.
 	/// </summary>
 	public virtual void AccionesPulsarBoton( string Circuito) {
-		UnityEngine.Color color = hit.collider.gameObject.renderer.material.color;
+		Color color = hit.collider.gameObject.renderer.material.color;
 		color.a = 0.5f;
 		hit.collider.gameObject.renderer.material.color = color;
 		NingunBotonPulsado = false;
@@ -100,29 +101,29 @@ public class EscenaRankingCircuitos : UnityEngine.MonoBehaviour
 		StartCoroutine( CargarEscena("ESCENA_MOSTRAR_LISTADO_RANKING", 1f) );
 	}
 	
-	public virtual System.Collections.IEnumerator CargarEscena( string NombreEscena, float TiempoEspera) {
+	public virtual IEnumerator CargarEscena( string NombreEscena, float TiempoEspera) {
 		// The flag is never cleared, so only the first press starts a load; later presses still
 		// dim and overwrite the circuit but play no sound and load nothing else.
 		if( ! CargandoEscena ) {
 		CargandoEscena = true;
 		// The one-second wait lets the click sound play before the scene changes.
 		EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip, 1.0f);
-		yield return new UnityEngine.WaitForSeconds(TiempoEspera);
-		UnityEngine.Application.LoadLevel(NombreEscena);
+		yield return new WaitForSeconds(TiempoEspera);
+		Application.LoadLevel(NombreEscena);
 		}
 	}
 	
 	public virtual void SituarTitulo() {
 		// The title font is a twentieth of the screen width: 40 on an 800-pixel-wide screen.
-		Titulo.fontSize = UnityEngine.Screen.width / 20;
-		Titulo.transform.position = UnityEngine.Vector3.zero;
-		UnityEngine.Vector3 posicionTitulo = Titulo.transform.position;
+		Titulo.fontSize = Screen.width / 20;
+		Titulo.transform.position = Vector3.zero;
+		Vector3 posicionTitulo = Titulo.transform.position;
 		posicionTitulo.z = 2;
 		Titulo.transform.position = posicionTitulo;
-		Titulo.transform.localScale = UnityEngine.Vector3.zero;
-		UnityEngine.Vector2 offsetTitulo = Titulo.pixelOffset;
-		offsetTitulo.x = UnityEngine.Screen.width / 2;
-		offsetTitulo.y = UnityEngine.Screen.height;
+		Titulo.transform.localScale = Vector3.zero;
+		Vector2 offsetTitulo = Titulo.pixelOffset;
+		offsetTitulo.x = Screen.width / 2;
+		offsetTitulo.y = Screen.height;
 		Titulo.pixelOffset = offsetTitulo;
 		Titulo.text = "Online World Ranking";
 	}
