@@ -64,12 +64,9 @@ public class ControlTruckIA : MonoBehaviour
         
         // Lowers the center of mass 3.4 below where the body puts it, which makes the truck harder
         // to roll.
-        float y = base.rigidbody.centerOfMass.y - 3.4f;
-        Vector3 r = base.rigidbody.centerOfMass;
-        float num;
-        r.y = num = y;
-        Vector3 v;
-        base.rigidbody.centerOfMass = v = r;
+        Vector3 centroMasa = base.rigidbody.centerOfMass;
+        centroMasa.y = centroMasa.y - 3.4f;
+        base.rigidbody.centerOfMass = centroMasa;
         base.audio.Play();
     }
     
@@ -127,9 +124,7 @@ public class ControlTruckIA : MonoBehaviour
     
     public virtual void NavigateTowardsWaypoint()
     {
-        Vector3 v;
-        v = default(Vector3);
-        v = base.transform.InverseTransformPoint(new Vector3(this.ActiveWaypoint.transform.position.x, base.transform.position.y, this.ActiveWaypoint.transform.position.z));
+        Vector3 posicionRelativa = base.transform.InverseTransformPoint(new Vector3(this.ActiveWaypoint.transform.position.x, base.transform.position.y, this.ActiveWaypoint.transform.position.z));
         
         // Time spent below speed 1 builds up and is only reset when reversing finishes, so short
         // stops also add to it.
@@ -144,7 +139,7 @@ public class ControlTruckIA : MonoBehaviour
         {
             // The waypoint is behind the truck, so it turns hard with full throttle. An input of 2
             // lets the angle reach twice GiroMaximo at low speed.
-            if (v.z < 0)
+            if (posicionRelativa.z < 0)
             {
                 this.inputSteer = 2;
                 this.inputTorque = 1;
@@ -154,7 +149,7 @@ public class ControlTruckIA : MonoBehaviour
             {
                 // The sideways share of the flattened direction, from -1 to 1, so steering drops
                 // to zero as the waypoint lines up ahead.
-                this.inputSteer = v.x / v.magnitude;
+                this.inputSteer = posicionRelativa.x / posicionRelativa.magnitude;
                 
                 if(this.ActiveWaypoint.CalculateDistance(base.transform.position) < this.DistanciaFrenado)
                     this.inputTorque = 0.5f;
@@ -223,6 +218,6 @@ public class ControlTruckIA : MonoBehaviour
 
     public virtual void SetEngineTorque(int eng)
     {
-        this.EngineTorque = (float) eng;
+        this.EngineTorque = eng;
     }
 }
