@@ -73,7 +73,6 @@ public class EscenaResultVueltaRapida : MonoBehaviour
 
     public virtual void Update()
     {
-        var verdadero = true;
         // Every touch that begins this frame is tested. The else-chain lets one touch arm at most
         // one button, in the order Inicio, circuit, online.
         for (int i = 0; i < Input.touchCount; i++)
@@ -121,7 +120,7 @@ public class EscenaResultVueltaRapida : MonoBehaviour
         // the first frame with no finger on screen, wherever the finger lifted. The checks are
         // chained, so if several flags are set, Inicio wins, then circuit selection, then online
         // entry.
-        if ((Input.touchCount == 0 && BotonInicioPulsado == verdadero))
+        if (Input.touchCount == 0 && BotonInicioPulsado)
         {
             // The click sound is started just before LoadLevel. Whether it is heard depends on
             // whether this object survives the scene change, which this code does not ensure.
@@ -134,7 +133,7 @@ public class EscenaResultVueltaRapida : MonoBehaviour
         }
         else
         {
-            if ((Input.touchCount == 0 && BotonSeleccionarCircuitoPulsado == verdadero))
+            if (Input.touchCount == 0 && BotonSeleccionarCircuitoPulsado)
             {
                 EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip, 1);
                 var alfaCircuito = 0.7f;
@@ -145,7 +144,7 @@ public class EscenaResultVueltaRapida : MonoBehaviour
             }
             else
             {
-                if ((Input.touchCount == 0 && BotonIntroducirDatosOnlinePulsado == verdadero))
+                if (Input.touchCount == 0 && BotonIntroducirDatosOnlinePulsado)
                 {
                     EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip, 1);
                     var alfaDatos = 0.7f;
@@ -199,14 +198,12 @@ public class EscenaResultVueltaRapida : MonoBehaviour
         // With position and scale set to zero, a GUITexture draws at its pixelInset in screen
         // pixels measured from the bottom-left. z is 1 here against 0 for the background, so the
         // button is drawn on top.
-        var transformDatos = ImagenBotonIntroducirDatosOnline.transform;
-        transformDatos.position = Vector3.zero;
+        ImagenBotonIntroducirDatosOnline.transform.position = Vector3.zero;
         var profundidadDatos = 1;
         var posicionDatos = ImagenBotonIntroducirDatosOnline.transform.position;
         posicionDatos.z = profundidadDatos;
         ImagenBotonIntroducirDatosOnline.transform.position = posicionDatos;
-        var transformDatosEscala = ImagenBotonIntroducirDatosOnline.transform;
-        transformDatosEscala.localScale = Vector3.zero;
+        ImagenBotonIntroducirDatosOnline.transform.localScale = Vector3.zero;
         // All three buttons share one size and x position. On a 1280x720 screen the width is
         // 1280/2.3 ≈ 556.5, the height is width/8 ≈ 69.6, and x is 1280/1.9 ≈ 673.7.
         var anchoDatos = (Screen.width / 2.3f);
@@ -215,7 +212,7 @@ public class EscenaResultVueltaRapida : MonoBehaviour
         ImagenBotonIntroducirDatosOnline.guiTexture.pixelInset = marcoDatosAncho;
         // The height is read back from pixelInset, so it depends on the width having been written
         // just above. Keep this order.
-        var altoDatos = ((float)(ImagenBotonIntroducirDatosOnline.guiTexture.pixelInset.width / 8));
+        var altoDatos = ImagenBotonIntroducirDatosOnline.guiTexture.pixelInset.width / 8;
         var marcoDatosAlto = ImagenBotonIntroducirDatosOnline.guiTexture.pixelInset;
         marcoDatosAlto.height = altoDatos;
         ImagenBotonIntroducirDatosOnline.guiTexture.pixelInset = marcoDatosAlto;
@@ -231,19 +228,17 @@ public class EscenaResultVueltaRapida : MonoBehaviour
         marcoDatosY.y = yDatos;
         ImagenBotonIntroducirDatosOnline.guiTexture.pixelInset = marcoDatosY;
 
-        var transformCircuito = ImagenBotonSeleccionarCircuito.transform;
-        transformCircuito.position = Vector3.zero;
+        ImagenBotonSeleccionarCircuito.transform.position = Vector3.zero;
         var profundidadCircuito = 1;
         var posicionCircuito = ImagenBotonSeleccionarCircuito.transform.position;
         posicionCircuito.z = profundidadCircuito;
         ImagenBotonSeleccionarCircuito.transform.position = posicionCircuito;
-        var transformCircuitoEscala = ImagenBotonSeleccionarCircuito.transform;
-        transformCircuitoEscala.localScale = Vector3.zero;
+        ImagenBotonSeleccionarCircuito.transform.localScale = Vector3.zero;
         var anchoCircuito = (Screen.width / 2.3f);
         var marcoCircuitoAncho = ImagenBotonSeleccionarCircuito.guiTexture.pixelInset;
         marcoCircuitoAncho.width = anchoCircuito;
         ImagenBotonSeleccionarCircuito.guiTexture.pixelInset = marcoCircuitoAncho;
-        var altoCircuito = ((float)(ImagenBotonSeleccionarCircuito.guiTexture.pixelInset.width / 8));
+        var altoCircuito = ImagenBotonSeleccionarCircuito.guiTexture.pixelInset.width / 8;
         var marcoCircuitoAlto = ImagenBotonSeleccionarCircuito.guiTexture.pixelInset;
         marcoCircuitoAlto.height = altoCircuito;
         ImagenBotonSeleccionarCircuito.guiTexture.pixelInset = marcoCircuitoAlto;
@@ -256,19 +251,17 @@ public class EscenaResultVueltaRapida : MonoBehaviour
         marcoCircuitoY.y = yCircuito;
         ImagenBotonSeleccionarCircuito.guiTexture.pixelInset = marcoCircuitoY;
 
-        var transformInicio = ImagenBotonInicio.transform;
-        transformInicio.position = Vector3.zero;
+        ImagenBotonInicio.transform.position = Vector3.zero;
         var profundidadInicio = 1;
         var posicionInicio = ImagenBotonInicio.transform.position;
         posicionInicio.z = profundidadInicio;
         ImagenBotonInicio.transform.position = posicionInicio;
-        var transformInicioEscala = ImagenBotonInicio.transform;
-        transformInicioEscala.localScale = Vector3.zero;
+        ImagenBotonInicio.transform.localScale = Vector3.zero;
         var anchoInicio = (Screen.width / 2.3f);
         var marcoInicioAncho = ImagenBotonInicio.guiTexture.pixelInset;
         marcoInicioAncho.width = anchoInicio;
         ImagenBotonInicio.guiTexture.pixelInset = marcoInicioAncho;
-        var altoInicio = ((float)(ImagenBotonInicio.guiTexture.pixelInset.width / 8));
+        var altoInicio = ImagenBotonInicio.guiTexture.pixelInset.width / 8;
         var marcoInicioAlto = ImagenBotonInicio.guiTexture.pixelInset;
         marcoInicioAlto.height = altoInicio;
         ImagenBotonInicio.guiTexture.pixelInset = marcoInicioAlto;
@@ -281,14 +274,12 @@ public class EscenaResultVueltaRapida : MonoBehaviour
         marcoInicioY.y = yInicio;
         ImagenBotonInicio.guiTexture.pixelInset = marcoInicioY;
 
-        var transformFondo = imagenFondo.transform;
-        transformFondo.position = Vector3.zero;
+        imagenFondo.transform.position = Vector3.zero;
         var profundidadFondo = 0;
         var posicionFondo = imagenFondo.transform.position;
         posicionFondo.z = profundidadFondo;
         imagenFondo.transform.position = posicionFondo;
-        var transformFondoEscala = imagenFondo.transform;
-        transformFondoEscala.localScale = Vector3.zero;
+        imagenFondo.transform.localScale = Vector3.zero;
         // The background spans the full width and 5/6 of the height, starting 1/6 up from the
         // bottom. For 720 px that is y = 120 and height = 600.
         var anchoFondo = Screen.width;
@@ -312,7 +303,7 @@ public class EscenaResultVueltaRapida : MonoBehaviour
         // ObtenerNombreCoche must run first, or this copies an unset name.
         TextoCocheUsado = NombreCoche;
         // Concatenating with an empty string turns the lap count into its text form.
-        TextoNumeroTotalVueltas = Boo.Lang.Runtime.RuntimeServices.op_Addition("", VariablesGlobales.NumeroTotalVueltasCarreraVueltaRapida);
+        TextoNumeroTotalVueltas = "" + VariablesGlobales.NumeroTotalVueltasCarreraVueltaRapida;
         TextoCircuito = VariablesGlobales.CircuitoVueltaRapida;
         var tiempoVuelta = VariablesGlobales.TiempoVueltaRapida;
         // Seconds are split as minutes, seconds and hundredths, and the hundredths are shown after
@@ -378,81 +369,46 @@ public class EscenaResultVueltaRapida : MonoBehaviour
     {
         // This pushes the table down by 1/6 of the screen height so it lines up with the top edge
         // of the background.
-        GUILayout.Space((Screen.height / 6));
-        GUILayout.BeginHorizontal(new GUILayoutOption[]{
-                });
+        GUILayout.Space(Screen.height / 6);
+        GUILayout.BeginHorizontal();
         GUI.skin = MiSkinTABLAVACIA;
-        GUILayout.Label("", new GUILayoutOption[] {
-            GUILayout.Width((AnchoFila / 2.5f))
-        });
+        GUILayout.Label("", GUILayout.Width(AnchoFila / 2.5f));
         GUI.skin = MiSkinTABLACABECERA;
-        GUILayout.Label("CAR", new GUILayoutOption[] {
-            GUILayout.Width(AnchoFila)
-        });
+        GUILayout.Label("CAR", GUILayout.Width(AnchoFila));
         GUI.skin = MiSkinTABLA;
-        GUILayout.Label(NombreCoche, new GUILayoutOption[] {
-            GUILayout.Width(AnchoFila)
-        });
+        GUILayout.Label(NombreCoche, GUILayout.Width(AnchoFila));
         GUILayout.EndHorizontal();
-        GUILayout.BeginHorizontal(new GUILayoutOption[] {
-        });
+        GUILayout.BeginHorizontal();
         GUI.skin = MiSkinTABLAVACIA;
-        GUILayout.Label("", new GUILayoutOption[] {
-            GUILayout.Width((AnchoFila / 2.5f))
-        });
+        GUILayout.Label("", GUILayout.Width(AnchoFila / 2.5f));
         GUI.skin = MiSkinTABLACABECERA;
-        GUILayout.Label("TOTAL LAPS", new GUILayoutOption[] {
-            GUILayout.Width(AnchoFila)
-        });
+        GUILayout.Label("TOTAL LAPS", GUILayout.Width(AnchoFila));
         GUI.skin = MiSkinTABLA;
-        GUILayout.Label(TextoNumeroTotalVueltas, new GUILayoutOption[] {
-            GUILayout.Width(AnchoFila)
-        });
+        GUILayout.Label(TextoNumeroTotalVueltas, GUILayout.Width(AnchoFila));
         GUILayout.EndHorizontal();
-        GUILayout.BeginHorizontal(new GUILayoutOption[] {
-        });
+        GUILayout.BeginHorizontal();
         GUI.skin = MiSkinTABLAVACIA;
-        GUILayout.Label("", new GUILayoutOption[] {
-            GUILayout.Width((AnchoFila / 2.5f))
-        });
+        GUILayout.Label("", GUILayout.Width(AnchoFila / 2.5f));
         GUI.skin = MiSkinTABLACABECERA;
-        GUILayout.Label("CIRCUIT", new GUILayoutOption[] {
-            GUILayout.Width(AnchoFila)
-        });
+        GUILayout.Label("CIRCUIT", GUILayout.Width(AnchoFila));
         GUI.skin = MiSkinTABLA;
-        GUILayout.Label(TextoCircuito, new GUILayoutOption[] {
-            GUILayout.Width(AnchoFila)
-        });
+        GUILayout.Label(TextoCircuito, GUILayout.Width(AnchoFila));
         GUILayout.EndHorizontal();
-        GUILayout.BeginHorizontal(new GUILayoutOption[] {
-        });
+        GUILayout.BeginHorizontal();
         GUI.skin = MiSkinTABLAVACIA;
-        GUILayout.Label("", new GUILayoutOption[] {
-            GUILayout.Width((AnchoFila / 2.5f))
-        });
+        GUILayout.Label("", GUILayout.Width(AnchoFila / 2.5f));
         GUI.skin = MiSkinTABLACABECERA;
-        GUILayout.Label("FASTER LAP", new GUILayoutOption[] {
-            GUILayout.Width(AnchoFila)
-        });
+        GUILayout.Label("FASTER LAP", GUILayout.Width(AnchoFila));
         GUI.skin = MiSkinTABLA;
-        GUILayout.Label(TextoTiempoVueltaRapida, new GUILayoutOption[] {
-            GUILayout.Width(AnchoFila)
-        });
+        GUILayout.Label(TextoTiempoVueltaRapida, GUILayout.Width(AnchoFila));
         GUILayout.EndHorizontal();
-        GUILayout.BeginHorizontal(new GUILayoutOption[] {
-        });
+        GUILayout.BeginHorizontal();
         GUI.skin = MiSkinTABLAVACIA;
-        GUILayout.Label("", new GUILayoutOption[] {
-            GUILayout.Width((AnchoFila / 2.5f))
-        });
+        GUILayout.Label("", GUILayout.Width(AnchoFila / 2.5f));
         GUI.skin = MiSkinTABLACABECERA;
-        GUILayout.Label("TOTAL TIME", new GUILayoutOption[] {
-            GUILayout.Width(AnchoFila)
-        });
+        GUILayout.Label("TOTAL TIME", GUILayout.Width(AnchoFila));
         GUI.skin = MiSkinTABLA;
-        GUILayout.Label(TextoTiempoTotal, new GUILayoutOption[] {
-            GUILayout.Width(AnchoFila)
-        });
+        GUILayout.Label(TextoTiempoTotal, GUILayout.Width(AnchoFila));
         GUILayout.EndHorizontal();
     }
 }
