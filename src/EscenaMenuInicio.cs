@@ -1,10 +1,6 @@
 using System;
 
-using Boo.Lang.Runtime;
-
 using UnityEngine;
-
-using UnityScript.Lang;
 
 [Serializable]
 public class EscenaMenuInicio : MonoBehaviour
@@ -79,10 +75,6 @@ public class EscenaMenuInicio : MonoBehaviour
     
     public GameObject BotonMasJuegos;
     
-    public EscenaMenuInicio()
-    {
-    }
-    
     public virtual void Awake()
     {
         // Runs once when the scene loads. The layout call fills the Imagen fields that Update
@@ -102,8 +94,6 @@ public class EscenaMenuInicio : MonoBehaviour
     
     public virtual void Update()
     {
-        // Always true, so every "== isTouch" test below is the same as testing the flag itself.
-        var isTouch = true;
         // Each touch that begins this frame is tested against the buttons in this fixed order. The
         // else-if chain means one touch arms at most one button: the first whose area contains the
         // point.
@@ -226,7 +216,7 @@ public class EscenaMenuInicio : MonoBehaviour
         // Navigation fires only once every finger is lifted, so a press armed on Began is acted on
         // at release. The flags are not cleared before a scene load, and the loaded scene replaces
         // this component.
-        if (Input.touchCount == 0 && BotonConsigueVueltaRapidaPulsado == isTouch)
+        if (Input.touchCount == 0 && BotonConsigueVueltaRapidaPulsado)
         {
             EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip, 1);
             VariablesGlobales.ModoJuego = "VUELTA_RAPIDA";
@@ -255,7 +245,7 @@ public class EscenaMenuInicio : MonoBehaviour
             }
             else
             {
-                if (Input.touchCount == 0 && BotonContinuarMundialPulsado == isTouch)
+                if (Input.touchCount == 0 && BotonContinuarMundialPulsado)
                 {
                     // The loading overlay is shown and the more-games button hidden before the
                     // synchronous LoadLevel, which stalls this frame.
@@ -267,14 +257,14 @@ public class EscenaMenuInicio : MonoBehaviour
                 }
                 else
                 {
-                    if (Input.touchCount == 0 && BotonClasificacionMundialPulsado == isTouch)
+                    if (Input.touchCount == 0 && BotonClasificacionMundialPulsado)
                     {
                         EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip, 1);
                         Application.LoadLevel("ESCENA_RESULT_CLASIFICACION");
                     }
                     else
                     {
-                        if (Input.touchCount == 0 && BotonLogrosPulsado == isTouch)
+                        if (Input.touchCount == 0 && BotonLogrosPulsado)
                         {
                             EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip, 1);
                             Application.LoadLevel("ESCENA_LOGROS");
@@ -282,27 +272,27 @@ public class EscenaMenuInicio : MonoBehaviour
                         else
                         {
                             // Quit plays no click, unlike every other button.
-                            if (Input.touchCount == 0 && BotonSalirPulsado == isTouch)
+                            if (Input.touchCount == 0 && BotonSalirPulsado)
                             {
                                 Application.Quit();
                             }
                             else
                             {
-                                if (Input.touchCount == 0 && BotonRankingCircuitosPulsado == isTouch)
+                                if (Input.touchCount == 0 && BotonRankingCircuitosPulsado)
                                 {
                                     EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip, 1);
                                     Application.LoadLevel("MENU_RANKING_CIRCUITOS");
                                 }
                                 else
                                 {
-                                    if (Input.touchCount == 0 && BotonOptionsPulsado == isTouch)
+                                    if (Input.touchCount == 0 && BotonOptionsPulsado)
                                     {
                                         EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip, 1);
                                         Application.LoadLevel("MENU_OPTIONS");
                                     }
                                     else
                                     {
-                                        if (Input.touchCount == 0 && BotonGetVersionPROPulsado == isTouch)
+                                        if (Input.touchCount == 0 && BotonGetVersionPROPulsado)
                                         {
                                             // This is the only pressed flag cleared here. OpenURL
                                             // keeps this scene loaded, so without the reset the
@@ -608,15 +598,14 @@ public class EscenaMenuInicio : MonoBehaviour
         position.z = zpos;
         ImagenEsquinaBandera.transform.position = position;
         ImagenEsquinaBandera.transform.localScale = Vector3.zero;
-        // The flag spans the full screen width, and its height is half of that. Despite their
-        // names, altura holds the width and anchura the height here.
-        altura = Screen.width;
+        // The flag spans the full screen width, and its height is half of that.
+        anchura = Screen.width;
         pixelInset = ImagenEsquinaBandera.guiTexture.pixelInset;
-        pixelInset.width = altura;
+        pixelInset.width = anchura;
         ImagenEsquinaBandera.guiTexture.pixelInset = pixelInset;
-        anchura = ImagenEsquinaBandera.guiTexture.pixelInset.width / 2;
+        altura = ImagenEsquinaBandera.guiTexture.pixelInset.width / 2;
         pixelInset = ImagenEsquinaBandera.guiTexture.pixelInset;
-        pixelInset.height = anchura;
+        pixelInset.height = altura;
         ImagenEsquinaBandera.guiTexture.pixelInset = pixelInset;
         posX = 0;
         pixelInset = ImagenEsquinaBandera.guiTexture.pixelInset;
