@@ -1,5 +1,5 @@
-// Stand-in for the engine's script runtime pieces that the scripts call: UnityScript's dynamic
-// Array and Boo's string addition.
+// Stand-in for the engine's script runtime piece that the scripts call: UnityScript's dynamic
+// Array.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -30,13 +30,5 @@ namespace UnityScript.Lang
 				resultado.SetValue(elementos[i] ?? (type.IsValueType ? Activator.CreateInstance(type) : null), i);
 			return resultado;
 		}
-	}
-}
-
-namespace Boo.Lang.Runtime
-{
-	public static class RuntimeServices
-	{
-		public static string op_Addition(string lhs, object rhs) { return lhs + rhs; }
 	}
 }
