@@ -109,7 +109,7 @@ public class EscenaLogros : MonoBehaviour
 		MiSkin.textField.fontSize = (Screen.width / 50);
 		
 		//Controlamos el color del background del label, por defecto es gris
-		MiSkin.label.normal.background = default(Texture2D);
+		MiSkin.label.normal.background = null;
 		
 		//El efecto de sonido de boton
 		EfectoSonidoBoton = (AudioSource)GetComponent(typeof(AudioSource));
@@ -246,7 +246,7 @@ public class EscenaLogros : MonoBehaviour
 				}
 			}
 			
-			if (ImagenBotonMainMenu.HitTest((Vector3)Input.GetTouch (0).position)) {
+			if (ImagenBotonMainMenu.HitTest(Input.GetTouch (0).position)) {
 				Color colorPulsado = ImagenBotonMainMenu.color;
 				colorPulsado.a = 0.5F;
 				ImagenBotonMainMenu.color = colorPulsado;
@@ -274,45 +274,45 @@ public class EscenaLogros : MonoBehaviour
 	{
 		
 		//Colocamos en el máximo. Mediante esto solo me queda ajustar el z
-		((Component)ImagenBotonMainMenu).transform.position = Vector3.zero;
+		ImagenBotonMainMenu.transform.position = Vector3.zero;
 		//Colocamos en el máximo. Mediante esto solo me queda ajustar el z
 		
 		
 		//Profundidad de la imagen
 		int profundidad = 1;
-		Vector3 posicion = ((Component)ImagenBotonMainMenu).transform.position;
+		Vector3 posicion = ImagenBotonMainMenu.transform.position;
 		posicion.z = profundidad;
-		((Component)ImagenBotonMainMenu).transform.position = posicion;
+		ImagenBotonMainMenu.transform.position = posicion;
 		//Profundidad de la imagen
 		
 		
 		//Nos aseguramos de que la scala vuelve a cero
-		((Component)ImagenBotonMainMenu).transform.localScale = Vector3.zero;
+		ImagenBotonMainMenu.transform.localScale = Vector3.zero;
 		//Nos aseguramos de que la scala vuelve a cero
 		
 		
 		//Modificamos la textura de la imagen
 		//Mismo tamaño para 800x480 y para 480x800
-		Rect marco = ((Component)ImagenBotonMainMenu).guiTexture.pixelInset;
+		Rect marco = ImagenBotonMainMenu.guiTexture.pixelInset;
 		marco.width = Screen.width / 2.2f;
-		((Component)ImagenBotonMainMenu).guiTexture.pixelInset = marco;
+		ImagenBotonMainMenu.guiTexture.pixelInset = marco;
 		//Altura inseparable del ancho
-		float altura = ((Component)ImagenBotonMainMenu).guiTexture.pixelInset.width / 8;
-		marco = ((Component)ImagenBotonMainMenu).guiTexture.pixelInset;
+		float altura = ImagenBotonMainMenu.guiTexture.pixelInset.width / 8;
+		marco = ImagenBotonMainMenu.guiTexture.pixelInset;
 		marco.height = altura;
-		((Component)ImagenBotonMainMenu).guiTexture.pixelInset = marco;
+		ImagenBotonMainMenu.guiTexture.pixelInset = marco;
 		//Modificamos la textura de la imagen
 		
 		
 		//Colocamos la cordenada x e y
-		float coordenadaX = Screen.width / 2 - ((Component)ImagenBotonMainMenu).guiTexture.pixelInset.width / 2;
-		marco = ((Component)ImagenBotonMainMenu).guiTexture.pixelInset;
+		float coordenadaX = Screen.width / 2 - ImagenBotonMainMenu.guiTexture.pixelInset.width / 2;
+		marco = ImagenBotonMainMenu.guiTexture.pixelInset;
 		marco.x = coordenadaX;
-		((Component)ImagenBotonMainMenu).guiTexture.pixelInset = marco;
+		ImagenBotonMainMenu.guiTexture.pixelInset = marco;
 		int coordenadaY = Screen.height / 6;
-		marco = ((Component)ImagenBotonMainMenu).guiTexture.pixelInset;
+		marco = ImagenBotonMainMenu.guiTexture.pixelInset;
 		marco.y = coordenadaY;
-		((Component)ImagenBotonMainMenu).guiTexture.pixelInset = marco;
+		ImagenBotonMainMenu.guiTexture.pixelInset = marco;
 		//Colocamos la cordenada x e y
 		
 		AlturaVentanaScroll = Screen.height * 0.5f;
@@ -332,7 +332,7 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		//Le indicamos a donde apunta el scroll       
-		scrollPosition = GUILayout.BeginScrollView (scrollPosition, new GUILayoutOption[]{GUILayout.Width (Screen.width), GUILayout.Height (AlturaVentanaScroll)});
+		scrollPosition = GUILayout.BeginScrollView (scrollPosition, GUILayout.Width (Screen.width), GUILayout.Height (AlturaVentanaScroll));
 		//Le indicamos a donde apunta el scroll       
 		
 		
@@ -343,21 +343,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 1 - WIN 1 Championship
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_1, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_1, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 1 Championship", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 1 Championship", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 1 - WIN 1 Championship
 		
@@ -368,21 +368,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 2 - WIN 3 Championships
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_2, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_2, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 3 Championship", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 3 Championship", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 2 - WIN 3 Championships
 		
@@ -395,21 +395,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 3 - WIN 10 Championships
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_3, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_3, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 10 Championship", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 10 Championship", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 3 - WIN 10 Championships
 		
@@ -422,21 +422,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 4 - WIN 10 Racing of Championship in EASY difficulty
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_4, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_4, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 10 Racing of Championship in EASY difficulty", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 10 Racing of Championship in EASY difficulty", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 4 - WIN 10 Racing of Championship in EASY difficulty
 		
@@ -446,21 +446,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 5 - WIN 18 Racing of Championship in EASY difficulty
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_5, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_5, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 18 Racing of Championship in EASY difficulty", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 18 Racing of Championship in EASY difficulty", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 5 - WIN 18 Racing of Championship in EASY difficulty
 		
@@ -472,21 +472,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 6 - WIN 10 Racing of Championship in MEDIUM difficulty
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_6, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_6, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 10 Racing of Championship in MEDIUM difficulty", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 10 Racing of Championship in MEDIUM difficulty", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 6 - WIN 10 Racing of Championship in MEDIUM difficulty
 		
@@ -499,21 +499,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 7 - WIN 18 Racing of Championship in MEDIUM difficulty
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_7, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_7, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 18 Racing of Championship in MEDIUM difficulty", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 18 Racing of Championship in MEDIUM difficulty", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 7 - WIN 18 Racing of Championship in MEDIUM difficulty
 		
@@ -524,21 +524,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 8 - WIN 10 Racing of Championship in HARD difficulty
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_8, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_8, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 10 Racing of Championship in HARD difficulty", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 10 Racing of Championship in HARD difficulty", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 8 - WIN 10 Racing of Championship in HARD difficulty
 		
@@ -548,21 +548,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 9 - WIN 18 Racing of Championship in HARD difficulty
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_9, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_9, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 18 Racing of Championship in HARD difficulty", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 18 Racing of Championship in HARD difficulty", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 9 - WIN 18 Racing of Championship in HARD difficulty
 		
@@ -576,21 +576,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 10 - WIN 50 Racing
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_10, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_10, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 50 Racing", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 50 Racing", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 10 - WIN 50 Racing
 		
@@ -602,21 +602,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 11 - WIN 100 Racing
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_11, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_11, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 100 Racing", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 100 Racing", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 11 - WIN 100 Racing
 		
@@ -627,21 +627,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 12 - WIN 250 Racing
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_12, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_12, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 250 Racing", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 250 Racing", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 12 - WIN 250 Racing
 		
@@ -653,21 +653,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 13 - WIN 500 Racing
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_13, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_13, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 500 Racing", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 500 Racing", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 13 - WIN 500 Racing
 		
@@ -676,21 +676,21 @@ public class EscenaLogros : MonoBehaviour
 		
 		
 		// ACHIEVEMENT 14 - WIN 1000 Racing
-		GUILayout.BeginHorizontal (new GUILayoutOption[]{});
+		GUILayout.BeginHorizontal ();
 		
 		//Celda 1
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		//Celda 1
 		
 		//Celda 2
-		GUILayout.Label (ImagenLogro_14, new GUILayoutOption[]{GUILayout.Width (AnchoFila)});
+		GUILayout.Label (ImagenLogro_14, GUILayout.Width (AnchoFila));
 		//Celda 2
 		
 		//Celda 3
-		GUILayout.Label ("WIN 1000 Racing", new GUILayoutOption[]{GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height)});
+		GUILayout.Label ("WIN 1000 Racing", GUILayout.Width (AnchoFila * 3), GUILayout.Height (ImagenLogro_1.height));
 		//Celda 3
 		
-		GUILayout.Label (string.Empty, new GUILayoutOption[]{GUILayout.Width (AnchoFila * 0.4f)});
+		GUILayout.Label (string.Empty, GUILayout.Width (AnchoFila * 0.4f));
 		GUILayout.EndHorizontal ();
 		// ACHIEVEMENT 14 - WIN 1000 Racing
 		
@@ -705,32 +705,32 @@ public class EscenaLogros : MonoBehaviour
 	{
 			Titulo.fontSize = Screen.width / 20;
 		//Colocamos en el máximo. Mediante esto solo me queda ajustar el z
-		((Component)Titulo).transform.position = Vector3.zero;
+		Titulo.transform.position = Vector3.zero;
 		//Colocamos en el máximo. Mediante esto solo me queda ajustar el z
 		
 		
 		//Profundidad del texo
 		int profundidad = 2;
-		Vector3 posicion = ((Component)Titulo).transform.position;
+		Vector3 posicion = Titulo.transform.position;
 		posicion.z = profundidad;
-		((Component)Titulo).transform.position = posicion;
+		Titulo.transform.position = posicion;
 		//Profundidad del texo
 		
 		
 		//Nos aseguramos de que la scala vuelve a cero
-		((Component)Titulo).transform.localScale = Vector3.zero;
+		Titulo.transform.localScale = Vector3.zero;
 		//Nos aseguramos de que la scala vuelve a cero
 		
 		
 		//Colocamos la cordenada x e y
 		int coordenadaX = Screen.width / 2;
-		Vector2 desplazamiento = ((Component)Titulo).guiText.pixelOffset;
+		Vector2 desplazamiento = Titulo.guiText.pixelOffset;
 		desplazamiento.x = coordenadaX;
-		((Component)Titulo).guiText.pixelOffset = desplazamiento;
+		Titulo.guiText.pixelOffset = desplazamiento;
 		int coordenadaY = Screen.height;
-		desplazamiento = ((Component)Titulo).guiText.pixelOffset;
+		desplazamiento = Titulo.guiText.pixelOffset;
 		desplazamiento.y = coordenadaY;
-		((Component)Titulo).guiText.pixelOffset = desplazamiento;
+		Titulo.guiText.pixelOffset = desplazamiento;
 		//Colocamos la cordenada x e y
 		
 		Titulo.text = "Achievements";
