@@ -92,8 +92,6 @@ public class EscenaIntroducirDatosRankingOnline : MonoBehaviour
 	//////////////////////// UPDATE ///////////
 	public void Update () 
 	{
-	bool Pulsado = true;
-	
 	for (var i = 0 ; i < Input.touchCount ; i++) 
 		{
 		if (Input.GetTouch(i).phase == TouchPhase.Began) 
@@ -126,7 +124,7 @@ public class EscenaIntroducirDatosRankingOnline : MonoBehaviour
 		}
 		
 		//Cuando se deja de pìcar se carga una pantalla u otra
-		if (Input.touchCount == 0 && BotonMenuPrincipalPulsado == Pulsado)
+		if (Input.touchCount == 0 && BotonMenuPrincipalPulsado)
 			{
 			//Sonido del boton y pasamos a la pantalla correspondiente
 			EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip);
@@ -137,7 +135,7 @@ public class EscenaIntroducirDatosRankingOnline : MonoBehaviour
 			}
 	
 	
-		else if (Input.touchCount == 0 && BotonVerClasificacionOnlinePulsado == Pulsado)
+		else if (Input.touchCount == 0 && BotonVerClasificacionOnlinePulsado)
 			{
 			//Sonido del boton y pasamos a la pantalla correspondiente
 			EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip);
@@ -148,7 +146,7 @@ public class EscenaIntroducirDatosRankingOnline : MonoBehaviour
 			}
 			
 			
-		else if (Input.touchCount == 0 && BotonSubirPuntuacionOnlinePulsado == Pulsado)
+		else if (Input.touchCount == 0 && BotonSubirPuntuacionOnlinePulsado)
 			{
 			//Sonido del boton y pasamos a la pantalla correspondiente
 			EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip);

@@ -53,8 +53,6 @@ public class EscenaIntroducirNombre : MonoBehaviour
 	//////////////////////// UPDATE ///////////
 	public void Update () 
 	{
-	bool Pulsado = true;
-	
 	for (var i = 0 ; i < Input.touchCount ; i++) 
 		{
 		if (Input.GetTouch(i).phase == TouchPhase.Began) 
@@ -72,7 +70,7 @@ public class EscenaIntroducirNombre : MonoBehaviour
 		}
 		
 		//Cuando se deja de pìcar se carga una pantalla u otra
-		if (Input.touchCount == 0 && BotonContinuarPulsado == Pulsado)
+		if (Input.touchCount == 0 && BotonContinuarPulsado)
 			{
 			//Sonido del boton y pasamos a la pantalla correspondiente
 			EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip);

@@ -52,8 +52,6 @@ public class EscenaOpciones : MonoBehaviour
 	
 	public virtual void Update () 
 	{
-		const bool vUpdate = true;
-
 		// Each touch that begins over a button dims it and latches its flag. The else-if chain
 		// means one touch marks at most one button, checked in this order.
 		for (int i = 0; i < Input.touchCount; i++) 
@@ -96,7 +94,7 @@ public class EscenaOpciones : MonoBehaviour
 		// Navigation waits until no finger is on the screen, so the press fires on release. The
 		// flags are never cleared here, and this chain gives the main menu priority over the other
 		// two if several were latched.
-		if(Input.touchCount == 0 && BotonMainMenuPulsado == vUpdate)
+		if(Input.touchCount == 0 && BotonMainMenuPulsado)
 		{
 			// The sound plays on this object's AudioSource just before the scene load is
 			// requested.
@@ -104,13 +102,13 @@ public class EscenaOpciones : MonoBehaviour
 			Application.LoadLevel ("MENU_PRINCIPAL");
 		}
 
-		else if(Input.touchCount == 0 && BotonControlSettingsPulsado == vUpdate)
+		else if(Input.touchCount == 0 && BotonControlSettingsPulsado)
 		{
 			EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip,1);
 			Application.LoadLevel ("MENU_OPTIONS_CONTROL_SETTINGS");
 		}
 
-		else if(Input.touchCount == 0 && BotonOptionsRacingPulsado == vUpdate)
+		else if(Input.touchCount == 0 && BotonOptionsRacingPulsado)
 		{
 			EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip,1);
 			Application.LoadLevel ("MENU_OPTIONS_RACING");

@@ -64,8 +64,6 @@ public class EscenaOpcionesControlSetting : MonoBehaviour
      public virtual void Update()
     {
         
-        bool MICONDICION = true;   
-      
          // Every touch that began this frame is checked. The else chain lets one touch mark at
          // most one button; the four images do not overlap, so the order only matters if the
          // layout changes.
@@ -121,7 +119,7 @@ public class EscenaOpcionesControlSetting : MonoBehaviour
             
               // The chain handles at most one pending release per frame. If two buttons were
               // pressed, the second is processed on the following frame.
-              if ((Input.touchCount == 0) && (BotonControlBotonesPulsado == MICONDICION ))
+              if ((Input.touchCount == 0) && (BotonControlBotonesPulsado))
         {
               EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip,1 );
                 
@@ -142,7 +140,7 @@ public class EscenaOpcionesControlSetting : MonoBehaviour
       
                 else
         
-      if ((Input.touchCount == 0) && (BotonControlVolanteJoystickPulsado == MICONDICION ))
+      if ((Input.touchCount == 0) && (BotonControlVolanteJoystickPulsado))
         {
               EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip,1 );
                 
@@ -159,7 +157,7 @@ public class EscenaOpcionesControlSetting : MonoBehaviour
             
                                       else
             
-             if ((Input.touchCount == 0) && (BotonControlAcelerometroPulsado == MICONDICION ))
+             if ((Input.touchCount == 0) && (BotonControlAcelerometroPulsado))
         {
               EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip,1);
                 
@@ -176,7 +174,7 @@ public class EscenaOpcionesControlSetting : MonoBehaviour
         
                      else
         
-           if ((Input.touchCount == 0) && (BotonBackPulsado == MICONDICION ))
+           if ((Input.touchCount == 0) && (BotonBackPulsado))
         {
               EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip,1 );
               

@@ -99,8 +99,6 @@ public class EscenaResultClasificacion : MonoBehaviour {
 
 	public virtual void Update () {
 
-		bool MensajeContinuar = true;
-
 		if(Input.touchCount > 0)
 		{
 			Touch TOUCH = Input.touches[0];
@@ -152,9 +150,8 @@ public class EscenaResultClasificacion : MonoBehaviour {
 
 		}
 
-		// MensajeContinuar is always true, so this just tests that the flag is set. Home takes
-		// priority if both flags were set.
-		if(Input.touchCount == 0 && BotonInicioPulsado == MensajeContinuar){
+		// Home takes priority if both flags were set.
+		if(Input.touchCount == 0 && BotonInicioPulsado){
 			EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip);
 	
 			float alpha3 = 0.3f;
@@ -164,7 +161,7 @@ public class EscenaResultClasificacion : MonoBehaviour {
 	
 			Application.LoadLevel("ESCENA_INTERMEDIA_INTERSTICIAL");
 	
-		}else if(Input.touchCount == 0 && BotonContinuarMundialPulsado == MensajeContinuar){
+		}else if(Input.touchCount == 0 && BotonContinuarMundialPulsado){
 			// The loading overlay is shown and the other button hidden before the synchronous
 			// level load starts.
 			ScriptGUILoading.ActivarLoading();

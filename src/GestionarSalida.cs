@@ -67,8 +67,6 @@ public class GestionarSalida : MonoBehaviour
 	/// </summary>
 	public virtual void  Update ()
 	{
-		//Variable of the cars ready the game
-		bool Listo = true;
 		//If the game does not start
 		if(!SalidaPermitida)
 		{
@@ -133,7 +131,7 @@ public class GestionarSalida : MonoBehaviour
 				}
 			}
 			//If it is time to start the race and the semaphores have been activated
-			if(TiempoSalida < Time.time && Semaforo_5_Desactivado==Listo) 
+			if(TiempoSalida < Time.time && Semaforo_5_Desactivado) 
 			{	
 				//Start the game
 				SalidaPermitida = true; 
