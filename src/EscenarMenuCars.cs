@@ -96,36 +96,33 @@ public class EscenarMenuCars : MonoBehaviour
 	/// </summary>
 	public virtual void Update ()
 	{
-		bool i = true;
-		int indice = 0;
-		
-		for(indice = 0; indice < Input.touchCount; indice++)
+		for(int indice = 0; indice < Input.touchCount; indice++)
 		{
 			if(Input.GetTouch(indice).phase == TouchPhase.Began)
 			{
 				
 				// The checks are an else-if chain, so one touch can press only one button, while
 				// several fingers in one frame can each press a different one.
-				if(ImagenBotonContinuarFlecha.HitTest(Input.GetTouch(indice).position) == true)
+				if(ImagenBotonContinuarFlecha.HitTest(Input.GetTouch(indice).position))
 				{
 					BotonContinuarPulsado = true;
 					
-					float b; Color col; ImagenBotonContinuarFlecha.color = col = new Color (ImagenBotonContinuarFlecha.color.r, ImagenBotonContinuarFlecha.color.g,
-					                                                                         ImagenBotonContinuarFlecha.color.b, b = 0.2f);
+					ImagenBotonContinuarFlecha.color = new Color (ImagenBotonContinuarFlecha.color.r, ImagenBotonContinuarFlecha.color.g,
+					                                              ImagenBotonContinuarFlecha.color.b, 0.2f);
 	            }
-				else if(ImagenBotonFlechaIzquierda.HitTest(Input.GetTouch(indice).position) == true)
+				else if(ImagenBotonFlechaIzquierda.HitTest(Input.GetTouch(indice).position))
 				{
 					BotonFlechaIzquierdaPulsado = true;
 					
-					float jk; Color col2; ImagenBotonFlechaIzquierda.color = col2 = new Color (ImagenBotonFlechaIzquierda.color.r, ImagenBotonFlechaIzquierda.color.g,
-					                                                                        ImagenBotonFlechaIzquierda.color.b, jk = 0.2f);
+					ImagenBotonFlechaIzquierda.color = new Color (ImagenBotonFlechaIzquierda.color.r, ImagenBotonFlechaIzquierda.color.g,
+					                                              ImagenBotonFlechaIzquierda.color.b, 0.2f);
 				}
-				else if(ImagenBotonFlechaDerecha.HitTest(Input.GetTouch(indice).position) == true)
+				else if(ImagenBotonFlechaDerecha.HitTest(Input.GetTouch(indice).position))
 				{
 					BotonFlechaDerechaPulsado = true;
 					
-					float t; Color col3; ImagenBotonFlechaDerecha.color = col3 = new Color (ImagenBotonFlechaDerecha.color.r, ImagenBotonFlechaDerecha.color.g,
-					                                                                        ImagenBotonFlechaDerecha.color.b, t = 0.2f);
+					ImagenBotonFlechaDerecha.color = new Color (ImagenBotonFlechaDerecha.color.r, ImagenBotonFlechaDerecha.color.g,
+					                                            ImagenBotonFlechaDerecha.color.b, 0.2f);
 					
 				}
             }
@@ -133,7 +130,7 @@ public class EscenarMenuCars : MonoBehaviour
 		
 		// The continue flag is never cleared here, so it fires on every frame with no touches
 		// until the scene changes; while it stays set, the arrow branches below can never run.
-		if(Input.touchCount == 0 && BotonContinuarPulsado == i)
+		if(Input.touchCount == 0 && BotonContinuarPulsado)
 		{
 			// A ModoJuego that is neither string does nothing, but the flag stays set, so the
 			// arrows stay blocked.
@@ -141,8 +138,8 @@ public class EscenarMenuCars : MonoBehaviour
 			{
 				EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip, 1.0f);
 				
-				float f; Color col4; ImagenBotonContinuarFlecha.color = col4 = new Color (ImagenBotonContinuarFlecha.color.r, ImagenBotonContinuarFlecha.color.g,
-				                                                                          ImagenBotonContinuarFlecha.color.b, f = 1.0f);
+				ImagenBotonContinuarFlecha.color = new Color (ImagenBotonContinuarFlecha.color.r, ImagenBotonContinuarFlecha.color.g,
+				                                              ImagenBotonContinuarFlecha.color.b, 1.0f);
 				
 				// Quick lap keeps the choice only in memory, while the championship saves it to
 				// PlayerPrefs, which ConfiguradorPartida reads back under the same key.
@@ -157,14 +154,14 @@ public class EscenarMenuCars : MonoBehaviour
 				
 				EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip, 1.0f);
 				
-				float g; Color col5; ImagenBotonContinuarFlecha.color = col5 = new Color (ImagenBotonContinuarFlecha.color.r, ImagenBotonContinuarFlecha.color.g,
-				                                                                          ImagenBotonContinuarFlecha.color.b, g = 1.0f);
+				ImagenBotonContinuarFlecha.color = new Color (ImagenBotonContinuarFlecha.color.r, ImagenBotonContinuarFlecha.color.g,
+				                                              ImagenBotonContinuarFlecha.color.b, 1.0f);
 				
 				PlayerPrefs.SetInt("ModeloCocheMundial", Contador);
 				VariablesGlobales.GestionarCargaSiguienteCircuitoMundial();
 			}
         }
-		else if(Input.touchCount == 0 && BotonFlechaIzquierdaPulsado == i)
+		else if(Input.touchCount == 0 && BotonFlechaIzquierdaPulsado)
 		{
 			EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip, 1.0f);
 			
@@ -172,8 +169,8 @@ public class EscenarMenuCars : MonoBehaviour
 			
 			// On release the arrow goes back to its resting alpha of 0.6, not to 1.0 like the
 			// continue button.
-			float fg; Color col6; ImagenBotonFlechaIzquierda.color = col6 = new Color (ImagenBotonFlechaIzquierda.color.r, ImagenBotonFlechaIzquierda.color.g,
-			                                                                           ImagenBotonFlechaIzquierda.color.b, fg = 0.6f);
+			ImagenBotonFlechaIzquierda.color = new Color (ImagenBotonFlechaIzquierda.color.r, ImagenBotonFlechaIzquierda.color.g,
+			                                              ImagenBotonFlechaIzquierda.color.b, 0.6f);
 			
 			// Wraps around: going left from the first car shows the last one (index 4); the same
 			// happens the other way on the right arrow.
@@ -194,14 +191,14 @@ public class EscenarMenuCars : MonoBehaviour
 				ArrayModelosCars[Contador].SetActive(true);
 			}
 		}
-        else if(Input.touchCount == 0 && BotonFlechaDerechaPulsado == i)
+        else if(Input.touchCount == 0 && BotonFlechaDerechaPulsado)
 		{
 			EfectoSonidoBoton.PlayOneShot(EfectoSonidoBoton.clip, 1.0f);
 			
 			BotonFlechaDerechaPulsado = false;
 			
-			float h; Color col7; ImagenBotonFlechaDerecha.color = col7 = new Color (ImagenBotonFlechaDerecha.color.r, ImagenBotonFlechaDerecha.color.g,
-			                                                                        ImagenBotonFlechaDerecha.color.b, h = 0.6f);
+			ImagenBotonFlechaDerecha.color = new Color (ImagenBotonFlechaDerecha.color.r, ImagenBotonFlechaDerecha.color.g,
+			                                            ImagenBotonFlechaDerecha.color.b, 0.6f);
 			
 			// The hard-coded 4 is the last index of the five-slot arrays; adding a car means
 			// changing this and the wrap value on the left arrow.
@@ -230,18 +227,18 @@ public class EscenarMenuCars : MonoBehaviour
 	/// </summary>
 	public virtual void SituarBotones ()
 	{
-		ImagenBotonContinuarFlecha = (GUITexture)(BotonContinuarFlecha.GetComponent(typeof(GUITexture)));
-		ImagenBotonFlechaIzquierda = (GUITexture)(BotonFlechaIzquierda.GetComponent(typeof(GUITexture)));
-		ImagenBotonFlechaDerecha = (GUITexture)(BotonFlechaDerecha.GetComponent(typeof(GUITexture)));
+		ImagenBotonContinuarFlecha = (GUITexture)BotonContinuarFlecha.GetComponent(typeof(GUITexture));
+		ImagenBotonFlechaIzquierda = (GUITexture)BotonFlechaIzquierda.GetComponent(typeof(GUITexture));
+		ImagenBotonFlechaDerecha = (GUITexture)BotonFlechaDerecha.GetComponent(typeof(GUITexture));
 		
-		float a = 1.0f; Color col; ImagenBotonContinuarFlecha.color = col = new Color (ImagenBotonContinuarFlecha.color.r, ImagenBotonContinuarFlecha.color.g,
-		                                                                               ImagenBotonContinuarFlecha.color.b, a);
+		ImagenBotonContinuarFlecha.color = new Color (ImagenBotonContinuarFlecha.color.r, ImagenBotonContinuarFlecha.color.g,
+		                                              ImagenBotonContinuarFlecha.color.b, 1.0f);
 		
-		float b = 0.6f; Color col2; ImagenBotonFlechaDerecha.color = col2 = new Color (ImagenBotonFlechaDerecha.color.r, ImagenBotonFlechaDerecha.color.g, 
-			                                                                           ImagenBotonFlechaDerecha.color.b, b);
+		ImagenBotonFlechaDerecha.color = new Color (ImagenBotonFlechaDerecha.color.r, ImagenBotonFlechaDerecha.color.g, 
+		                                            ImagenBotonFlechaDerecha.color.b, 0.6f);
 		
-		float c = 0.6f; Color col3; ImagenBotonFlechaIzquierda.color = col3 = new Color (ImagenBotonFlechaIzquierda.color.r, ImagenBotonFlechaIzquierda.color.g,
-		                                                                                  ImagenBotonFlechaIzquierda.color.b, c);
+		ImagenBotonFlechaIzquierda.color = new Color (ImagenBotonFlechaIzquierda.color.r, ImagenBotonFlechaIzquierda.color.g,
+		                                              ImagenBotonFlechaIzquierda.color.b, 0.6f);
 		
 		//CONTINUAR FLECHA
 		ImagenBotonContinuarFlecha.transform.position = Vector3.zero;
@@ -251,68 +248,68 @@ public class EscenarMenuCars : MonoBehaviour
 		
 		// Each Rect step reads the inset that the step before it wrote, so the order matters:
 		// first the width, then a square height, then x from that width, then y.
-		int d; Rect col4; ImagenBotonContinuarFlecha.guiTexture.pixelInset = col4 = new Rect (ImagenBotonContinuarFlecha.guiTexture.pixelInset.x,
-		                                                                                      ImagenBotonContinuarFlecha.guiTexture.pixelInset.y, d = Screen.width / 10,
-		                                                                                      ImagenBotonContinuarFlecha.guiTexture.pixelInset.height);
+		ImagenBotonContinuarFlecha.guiTexture.pixelInset = new Rect (ImagenBotonContinuarFlecha.guiTexture.pixelInset.x,
+		                                                             ImagenBotonContinuarFlecha.guiTexture.pixelInset.y, Screen.width / 10,
+		                                                             ImagenBotonContinuarFlecha.guiTexture.pixelInset.height);
 
 		// The height copies the width just set, which makes the button square.
-		float e; Rect col5; ImagenBotonContinuarFlecha.guiTexture.pixelInset = col5 = new Rect (ImagenBotonContinuarFlecha.guiTexture.pixelInset.x,
-		                                                                                      ImagenBotonContinuarFlecha.guiTexture.pixelInset.y, ImagenBotonContinuarFlecha.guiTexture.pixelInset.width, 
-		                                                                                      e = ImagenBotonContinuarFlecha.guiTexture.pixelInset.width);
+		ImagenBotonContinuarFlecha.guiTexture.pixelInset = new Rect (ImagenBotonContinuarFlecha.guiTexture.pixelInset.x,
+		                                                             ImagenBotonContinuarFlecha.guiTexture.pixelInset.y, ImagenBotonContinuarFlecha.guiTexture.pixelInset.width, 
+		                                                             ImagenBotonContinuarFlecha.guiTexture.pixelInset.width);
 
 		// This keeps a 20 px margin from the right edge; for example, at 1280 px wide the button
 		// is 128 px, so x = 1280 − 128 − 20 = 1132.
-		float f; Rect col6; ImagenBotonContinuarFlecha.guiTexture.pixelInset = col6 = new Rect (f = Screen.width - ImagenBotonContinuarFlecha.guiTexture.pixelInset.width - 20, 
-		                                      ImagenBotonContinuarFlecha.guiTexture.pixelInset.y, ImagenBotonContinuarFlecha.guiTexture.pixelInset.width, 
-		                                      ImagenBotonContinuarFlecha.guiTexture.pixelInset.height);
+		ImagenBotonContinuarFlecha.guiTexture.pixelInset = new Rect (Screen.width - ImagenBotonContinuarFlecha.guiTexture.pixelInset.width - 20, 
+		                                                             ImagenBotonContinuarFlecha.guiTexture.pixelInset.y, ImagenBotonContinuarFlecha.guiTexture.pixelInset.width, 
+		                                                             ImagenBotonContinuarFlecha.guiTexture.pixelInset.height);
 
-        int g; Rect col7; ImagenBotonContinuarFlecha.guiTexture.pixelInset = col7 = new Rect (ImagenBotonContinuarFlecha.guiTexture.pixelInset.x, 
-		                                                                                      g = Screen.height / 6 ,
-		                                                                                      ImagenBotonContinuarFlecha.guiTexture.pixelInset.width, 
-		                                                                                      ImagenBotonContinuarFlecha.guiTexture.pixelInset.height);	
+        ImagenBotonContinuarFlecha.guiTexture.pixelInset = new Rect (ImagenBotonContinuarFlecha.guiTexture.pixelInset.x, 
+                                                                     Screen.height / 6 ,
+                                                                     ImagenBotonContinuarFlecha.guiTexture.pixelInset.width, 
+                                                                     ImagenBotonContinuarFlecha.guiTexture.pixelInset.height);	
 		
 		//BOTON FLECHA DERECHA
 		ImagenBotonFlechaDerecha.transform.position = Vector3.zero;
 		ImagenBotonFlechaDerecha.transform.localScale = Vector3.zero;
 		
 		// Integer division: on a 1280 px screen this gives 85, not 85.33.
-		int h; Rect col8; ImagenBotonFlechaDerecha.guiTexture.pixelInset = col8 = new Rect (ImagenBotonFlechaDerecha.guiTexture.pixelInset.x,
-		                                                                                        ImagenBotonFlechaDerecha.guiTexture.pixelInset.y, h = Screen.width / 15,
-		                                                                                        ImagenBotonFlechaDerecha.guiTexture.pixelInset.height);
+		ImagenBotonFlechaDerecha.guiTexture.pixelInset = new Rect (ImagenBotonFlechaDerecha.guiTexture.pixelInset.x,
+		                                                           ImagenBotonFlechaDerecha.guiTexture.pixelInset.y, Screen.width / 15,
+		                                                           ImagenBotonFlechaDerecha.guiTexture.pixelInset.height);
 		
-		float i; Rect col9; ImagenBotonFlechaDerecha.guiTexture.pixelInset = col9 = new Rect (ImagenBotonFlechaDerecha.guiTexture.pixelInset.x,
-		                                                                                        ImagenBotonFlechaDerecha.guiTexture.pixelInset.y, ImagenBotonFlechaDerecha.guiTexture.pixelInset.width, 
-		                                                                                        i = ImagenBotonFlechaDerecha.guiTexture.pixelInset.width);
+		ImagenBotonFlechaDerecha.guiTexture.pixelInset = new Rect (ImagenBotonFlechaDerecha.guiTexture.pixelInset.x,
+		                                                           ImagenBotonFlechaDerecha.guiTexture.pixelInset.y, ImagenBotonFlechaDerecha.guiTexture.pixelInset.width, 
+		                                                           ImagenBotonFlechaDerecha.guiTexture.pixelInset.width);
 		
 		// The right edge of the arrow sits at 84% of the screen width.
-		float j; Rect col10; ImagenBotonFlechaDerecha.guiTexture.pixelInset = col10 = new Rect (j = Screen.width*0.84f - ImagenBotonFlechaDerecha.guiTexture.pixelInset.width, 
-		                                        ImagenBotonFlechaDerecha.guiTexture.pixelInset.y, ImagenBotonFlechaDerecha.guiTexture.pixelInset.width, 
-		                                        ImagenBotonFlechaDerecha.guiTexture.pixelInset.height);
+		ImagenBotonFlechaDerecha.guiTexture.pixelInset = new Rect (Screen.width*0.84f - ImagenBotonFlechaDerecha.guiTexture.pixelInset.width, 
+		                                                           ImagenBotonFlechaDerecha.guiTexture.pixelInset.y, ImagenBotonFlechaDerecha.guiTexture.pixelInset.width, 
+		                                                           ImagenBotonFlechaDerecha.guiTexture.pixelInset.height);
 		
-        int k; Rect col11; ImagenBotonFlechaDerecha.guiTexture.pixelInset = col11 = new Rect (ImagenBotonFlechaDerecha.guiTexture.pixelInset.x, k = Screen.height / 6,
-		                                                                                        ImagenBotonFlechaDerecha.guiTexture.pixelInset.width, 
-		                                                                                        ImagenBotonFlechaDerecha.guiTexture.pixelInset.height);
+        ImagenBotonFlechaDerecha.guiTexture.pixelInset = new Rect (ImagenBotonFlechaDerecha.guiTexture.pixelInset.x, Screen.height / 6,
+                                                                   ImagenBotonFlechaDerecha.guiTexture.pixelInset.width, 
+                                                                   ImagenBotonFlechaDerecha.guiTexture.pixelInset.height);
 		
 		//BOTON FLECHA IZQUIERDA 
 		ImagenBotonFlechaIzquierda.transform.position = Vector3.zero;
 		ImagenBotonFlechaIzquierda.transform.localScale = Vector3.zero;
 		
-		int l; Rect col12; ImagenBotonFlechaIzquierda.guiTexture.pixelInset = col12 = new Rect (ImagenBotonFlechaIzquierda.guiTexture.pixelInset.x,
-		                                                                                        ImagenBotonFlechaIzquierda.guiTexture.pixelInset.y, l = Screen.width / 15,
-		                                                                                        ImagenBotonFlechaIzquierda.guiTexture.pixelInset.height);
+		ImagenBotonFlechaIzquierda.guiTexture.pixelInset = new Rect (ImagenBotonFlechaIzquierda.guiTexture.pixelInset.x,
+		                                                             ImagenBotonFlechaIzquierda.guiTexture.pixelInset.y, Screen.width / 15,
+		                                                             ImagenBotonFlechaIzquierda.guiTexture.pixelInset.height);
 		
-		float m; Rect col13; ImagenBotonFlechaIzquierda.guiTexture.pixelInset = col13 = new Rect (ImagenBotonFlechaIzquierda.guiTexture.pixelInset.x,
-		                                                                                          ImagenBotonFlechaIzquierda.guiTexture.pixelInset.y, ImagenBotonFlechaIzquierda.guiTexture.pixelInset.width, 
-		                                                                                          m = ImagenBotonFlechaIzquierda.guiTexture.pixelInset.width);
+		ImagenBotonFlechaIzquierda.guiTexture.pixelInset = new Rect (ImagenBotonFlechaIzquierda.guiTexture.pixelInset.x,
+		                                                             ImagenBotonFlechaIzquierda.guiTexture.pixelInset.y, ImagenBotonFlechaIzquierda.guiTexture.pixelInset.width, 
+		                                                             ImagenBotonFlechaIzquierda.guiTexture.pixelInset.width);
 		
 		// The right edge of the left arrow sits at width/4.3, about 23% of the screen, so it
 		// mirrors the right arrow.
-		float n; Rect col14; ImagenBotonFlechaIzquierda.guiTexture.pixelInset = col14 = new Rect (n = Screen.width/4.3f - ImagenBotonFlechaIzquierda.guiTexture.pixelInset.width, 
-		                                          ImagenBotonFlechaIzquierda.guiTexture.pixelInset.y, ImagenBotonFlechaIzquierda.guiTexture.pixelInset.width, 
-		                                          ImagenBotonFlechaIzquierda.guiTexture.pixelInset.height);
+		ImagenBotonFlechaIzquierda.guiTexture.pixelInset = new Rect (Screen.width/4.3f - ImagenBotonFlechaIzquierda.guiTexture.pixelInset.width, 
+		                                                             ImagenBotonFlechaIzquierda.guiTexture.pixelInset.y, ImagenBotonFlechaIzquierda.guiTexture.pixelInset.width, 
+		                                                             ImagenBotonFlechaIzquierda.guiTexture.pixelInset.height);
 		
-        int o; Rect col15; ImagenBotonFlechaIzquierda.guiTexture.pixelInset = col15 = new Rect (ImagenBotonFlechaIzquierda.guiTexture.pixelInset.x, o = Screen.height / 6,
-		                                                                                          ImagenBotonFlechaIzquierda.guiTexture.pixelInset.width,
-		                                                                                          ImagenBotonFlechaIzquierda.guiTexture.pixelInset.height);
+        ImagenBotonFlechaIzquierda.guiTexture.pixelInset = new Rect (ImagenBotonFlechaIzquierda.guiTexture.pixelInset.x, Screen.height / 6,
+                                                                     ImagenBotonFlechaIzquierda.guiTexture.pixelInset.width,
+                                                                     ImagenBotonFlechaIzquierda.guiTexture.pixelInset.height);
 	}
 }
