@@ -23,11 +23,11 @@ public class GestionarSalida : MonoBehaviour
 	private float Tiempo_Semaforo_4;
 	private float Tiempo_Semaforo_5;
 	private float TiempoSalida;
-	private bool Semaforo_1_Desactivado;
-	private bool Semaforo_2_Desactivado;
-	private bool Semaforo_3_Desactivado;
-	private bool Semaforo_4_Desactivado;
-	private bool Semaforo_5_Desactivado;
+	private bool Semaforo_1_Activado;
+	private bool Semaforo_2_Activado;
+	private bool Semaforo_3_Activado;
+	private bool Semaforo_4_Activado;
+	private bool Semaforo_5_Activado;
 	private bool SalidaPermitida;
 
 	/// <summary>
@@ -61,7 +61,7 @@ public class GestionarSalida : MonoBehaviour
 		
 	/// <summary>
 	/// The timers light the lights left to right as laid out: timer 1 lights Semaforo_5, then
-	/// Semaforo_4, 1, 2, 3. Each ..._Desactivado flag means that light is already lit, so SetActive
+	/// Semaforo_4, 1, 2, 3. Each ..._Activado flag means that light is already lit, so SetActive
 	/// runs once per light. Once SalidaPermitida is true the whole block is skipped and the lights
 	/// never come back.
 	/// </summary>
@@ -74,64 +74,64 @@ public class GestionarSalida : MonoBehaviour
 			if(Tiempo_Semaforo_1 < Time.time)
 			{
 				//If the semaphore is disabled
-				if(!Semaforo_1_Desactivado)
+				if(!Semaforo_1_Activado)
 				{
 					//Activated semaphore 5
 					Semaforo_5.SetActive(true);
 					//It is painted that the semaphore has already been activated
-					Semaforo_1_Desactivado=true;
+					Semaforo_1_Activado=true;
 				}
 			}
 			//If it is time for the second semaphore
 			if(Tiempo_Semaforo_2 < Time.time)
 			{
 				//If the semaphore is disabled
-				if(!Semaforo_2_Desactivado)
+				if(!Semaforo_2_Activado)
 				{
 					//Activated semaphore 4
 					Semaforo_4.SetActive(true);
 					//It is painted that the semaphore has already been activated
-					Semaforo_2_Desactivado=true;
+					Semaforo_2_Activado=true;
 				}
 			}
 			//If it is time for the third semaphore
 			if(Tiempo_Semaforo_3 < Time.time)
 			{
 				//If the semaphore is disabled
-				if(!Semaforo_3_Desactivado)
+				if(!Semaforo_3_Activado)
 				{
 					//Activated semaphore 1
 					Semaforo_1.SetActive(true);
 					//It is painted that the semaphore has already been activated
-					Semaforo_3_Desactivado=true;
+					Semaforo_3_Activado=true;
 				}
 			}
 			//If it is time for the fourth semaphore
 			if(Tiempo_Semaforo_4 < Time.time)
 			{
 				//If the semaphore is disabled
-				if(!Semaforo_4_Desactivado)
+				if(!Semaforo_4_Activado)
 				{
 					//Activated semaphore 2
 					Semaforo_2.SetActive(true);
 					//It is painted that the semaphore has already been activated
-					Semaforo_4_Desactivado=true;
+					Semaforo_4_Activado=true;
 				}
 			}
 			//If it is time for the fifth semaphore
 			if(Tiempo_Semaforo_5 < Time.time)
 			{
 				//If the semaphore is disabled
-				if(!Semaforo_5_Desactivado)
+				if(!Semaforo_5_Activado)
 				{
 					//Activated semaphore 3
 					Semaforo_3.SetActive(true);
 					//It is painted that the semaphore has already been activated
-					Semaforo_5_Desactivado=true;
+					Semaforo_5_Activado=true;
 				}
 			}
 			//If it is time to start the race and the semaphores have been activated
-			if(TiempoSalida < Time.time && Semaforo_5_Desactivado) 
+			if(TiempoSalida < Time.time && Semaforo_5_Activado) 
 			{	
 				//Start the game
 				SalidaPermitida = true; 
