@@ -325,28 +325,28 @@ public class EscenaOpcionesControlSetting : MonoBehaviour
         
         ImagenBotonControlVolanteJoystick.transform.localScale = Vector3.zero;
             
-        int XBotonControlAcelerometro =    Screen.width/6; //PIXELES
+        int XBotonControlVolanteJoystick =    Screen.width/6; //PIXELES
         
         Rect InsetBotonControlVolanteJoystick = ImagenBotonControlVolanteJoystick.guiTexture.pixelInset;
-        InsetBotonControlVolanteJoystick.width =    XBotonControlAcelerometro;
+        InsetBotonControlVolanteJoystick.width =    XBotonControlVolanteJoystick;
         ImagenBotonControlVolanteJoystick.guiTexture.pixelInset = InsetBotonControlVolanteJoystick;
         
-        float  YBotonControlAcelerometro =        ImagenBotonControlVolanteJoystick.guiTexture.pixelInset.width;
+        float  YBotonControlVolanteJoystick =        ImagenBotonControlVolanteJoystick.guiTexture.pixelInset.width;
         
        InsetBotonControlVolanteJoystick = ImagenBotonControlVolanteJoystick.guiTexture.pixelInset;
-       InsetBotonControlVolanteJoystick.height =   YBotonControlAcelerometro;
+       InsetBotonControlVolanteJoystick.height =   YBotonControlVolanteJoystick;
        ImagenBotonControlVolanteJoystick.guiTexture.pixelInset = InsetBotonControlVolanteJoystick;
          
-         float DespXBotonesControlAcelerometro =    Screen.width/2.35f;
+         float DespXBotonesControlVolanteJoystick =    Screen.width/2.35f;
         
        InsetBotonControlVolanteJoystick = ImagenBotonControlVolanteJoystick.guiTexture.pixelInset;
-       InsetBotonControlVolanteJoystick.x =     DespXBotonesControlAcelerometro;
+       InsetBotonControlVolanteJoystick.x =     DespXBotonesControlVolanteJoystick;
        ImagenBotonControlVolanteJoystick.guiTexture.pixelInset = InsetBotonControlVolanteJoystick;
        
-        float  DespYBotonControlAcelerometro  =      Screen.height/1.8f;
+        float  DespYBotonControlVolanteJoystick  =      Screen.height/1.8f;
         
         InsetBotonControlVolanteJoystick = ImagenBotonControlVolanteJoystick.guiTexture.pixelInset;
-        InsetBotonControlVolanteJoystick.y =    DespYBotonControlAcelerometro;
+        InsetBotonControlVolanteJoystick.y =    DespYBotonControlVolanteJoystick;
         ImagenBotonControlVolanteJoystick.guiTexture.pixelInset = InsetBotonControlVolanteJoystick;
         
         
@@ -361,28 +361,28 @@ public class EscenaOpcionesControlSetting : MonoBehaviour
         
         ImagenBotonControlAcelerometro.transform.localScale = Vector3.zero;
             
-        int XBotonControlAcelerometro2 =    Screen.width/6; //PIXELES
+        int XBotonControlAcelerometro =    Screen.width/6; //PIXELES
         
         Rect InsetBotonControlAcelerometro = ImagenBotonControlAcelerometro.guiTexture.pixelInset;
-        InsetBotonControlAcelerometro.width =    XBotonControlAcelerometro2;
+        InsetBotonControlAcelerometro.width =    XBotonControlAcelerometro;
         ImagenBotonControlAcelerometro.guiTexture.pixelInset = InsetBotonControlAcelerometro;
         
-        float  YBotonControlAcelerometro2 =        ImagenBotonControlAcelerometro.guiTexture.pixelInset.width;
+        float  YBotonControlAcelerometro =        ImagenBotonControlAcelerometro.guiTexture.pixelInset.width;
         
        InsetBotonControlAcelerometro = ImagenBotonControlAcelerometro.guiTexture.pixelInset;
-       InsetBotonControlAcelerometro.height =   YBotonControlAcelerometro2;
+       InsetBotonControlAcelerometro.height =   YBotonControlAcelerometro;
        ImagenBotonControlAcelerometro.guiTexture.pixelInset = InsetBotonControlAcelerometro;
          
-         float DespXBotonesControlAcelerometro2 =    Screen.width/1.31f;
+         float DespXBotonesControlAcelerometro =    Screen.width/1.31f;
         
        InsetBotonControlAcelerometro = ImagenBotonControlAcelerometro.guiTexture.pixelInset;
-       InsetBotonControlAcelerometro.x =     DespXBotonesControlAcelerometro2;
+       InsetBotonControlAcelerometro.x =     DespXBotonesControlAcelerometro;
        ImagenBotonControlAcelerometro.guiTexture.pixelInset = InsetBotonControlAcelerometro;
        
-        float  DespYBotonControlAcelerometro2  =      Screen.height/1.8f;
+        float  DespYBotonControlAcelerometro  =      Screen.height/1.8f;
         
         InsetBotonControlAcelerometro = ImagenBotonControlAcelerometro.guiTexture.pixelInset;
-        InsetBotonControlAcelerometro.y =    DespYBotonControlAcelerometro2;
+        InsetBotonControlAcelerometro.y =    DespYBotonControlAcelerometro;
         ImagenBotonControlAcelerometro.guiTexture.pixelInset = InsetBotonControlAcelerometro;
         
         
