@@ -59,10 +59,9 @@ public class EscenaAlertaBorrarDatos : MonoBehaviour {
 				//Si el jugador acaba de pulsar el boton "Yes" para comenzar de cero...
 				if (ImagenBotonYesNuevoMundial.HitTest(Input.GetTouch(i).position)) {
 					//Reducimos la opacidad de la textura del boton.
-					float colA = 0.5f;
 					// The alpha drops from 0.7 to 0.5 as feedback while the finger is down.
 					Color colorA = ImagenBotonYesNuevoMundial.color;
-					colorA.a = colA;
+					colorA.a = 0.5f;
 					ImagenBotonYesNuevoMundial.color = colorA;
 					//Marcamos como pulsado el boton "Yes" para comenzar de cero.
 					BotonYesNuevoMundialPulsado = true;
@@ -70,9 +69,8 @@ public class EscenaAlertaBorrarDatos : MonoBehaviour {
 				//Si el jugador acaba de pulsar el boton "No" para comenzar de cero...
 				else if (ImagenBotonNotNuevoMundial.HitTest(Input.GetTouch(i).position)) {
 					//Reducimos la opacidad de la textura del boton.
-					float colB = 0.5f;
 					Color colorB = ImagenBotonNotNuevoMundial.color;
-					colorB.a = colB;
+					colorB.a = 0.5f;
 					ImagenBotonNotNuevoMundial.color = colorB;
 					//Marcamos como pulsado el boton "No" para comenzar de cero.
 					BotonNotNuevoMundialPulsado = true;

@@ -213,8 +213,6 @@ public class EscenaIntroducirDatosRankingOnline : MonoBehaviour
   	ImagenBotonSubirPuntuacionOnline.color = ColorBoton;
   	GUITexture ImagenFondo = (GUITexture) Fondo.GetComponent(typeof(GUITexture));
   	
-  	float Espaciado = Screen.width/15;
-  	
   	//Botón menu principal
   	ImagenBotonMenuPrincipal.transform.position = new Vector3(0, 0, 1);
   	ImagenBotonMenuPrincipal.transform.localScale = Vector3.zero;

@@ -99,8 +99,6 @@ public class EscenaIntroducirNombre : MonoBehaviour
   	ImagenBotonContinuar.color = ColorBoton;
   	GUITexture ImagenFondo = (GUITexture) Fondo.GetComponent(typeof(GUITexture));
   	
-  	float Espaciado = Screen.width/15;
-  	
   	//Botón continuar
   	ImagenBotonContinuar.transform.position = new Vector3(0, 0, 1);
   	ImagenBotonContinuar.transform.localScale = Vector3.zero;

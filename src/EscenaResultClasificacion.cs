@@ -46,7 +46,7 @@ public class EscenaResultClasificacion : MonoBehaviour {
 		
 		// Sixteen drivers by eighteen circuits, matching the key pattern below and the eighteen
 		// circuit columns drawn in OnGUI.
-		MatrizPuntuaciones = (int[,])System.Array.CreateInstance(typeof(int), 16,18);
+		MatrizPuntuaciones = new int[16,18];
 		string ClavePuntuacion = string.Empty;
 		int i;
 
