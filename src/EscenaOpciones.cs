@@ -154,9 +154,9 @@ public class EscenaOpciones : MonoBehaviour
 		// screen.
 		ImagenBotonMainMenu.transform.position = Vector3.zero;
 		// Buttons take z 1 and the background z 0, so the buttons draw in front of it.
-		const int Altura = 1;
+		const int Profundidad = 1;
 		Vector3 auxiliarVector = ImagenBotonMainMenu.transform.position;
-		auxiliarVector.z = Altura;
+		auxiliarVector.z = Profundidad;
 		ImagenBotonMainMenu.transform.position = auxiliarVector;
 		
 		// With scale zero, the texture's size comes only from pixelInset.
@@ -165,116 +165,116 @@ public class EscenaOpciones : MonoBehaviour
 		// example, a width of 1100 gives a 500 × 62.5 button. The height must be set after the
 		// width, since it reads the width back.
 		float auxiliar = Screen.width / 2.2f;
-		Rect InsertarRectangulo = ImagenBotonMainMenu.guiTexture.pixelInset;
-		InsertarRectangulo.width = auxiliar;
-		ImagenBotonMainMenu.guiTexture.pixelInset = InsertarRectangulo;
+		Rect InsetBoton = ImagenBotonMainMenu.guiTexture.pixelInset;
+		InsetBoton.width = auxiliar;
+		ImagenBotonMainMenu.guiTexture.pixelInset = InsetBoton;
 		
 		auxiliar = ImagenBotonMainMenu.guiTexture.pixelInset.width / 8;
-		InsertarRectangulo = ImagenBotonMainMenu.guiTexture.pixelInset;
-		InsertarRectangulo.height = auxiliar;
-		ImagenBotonMainMenu.guiTexture.pixelInset = InsertarRectangulo;
+		InsetBoton = ImagenBotonMainMenu.guiTexture.pixelInset;
+		InsetBoton.height = auxiliar;
+		ImagenBotonMainMenu.guiTexture.pixelInset = InsetBoton;
 		
 		// Screen.width / 2 is integer division, so on an odd width the centre rounds down. At
 		// width 1100 the button starts at x 550 - 250 = 300.
 		auxiliar = Screen.width / 2 - ImagenBotonMainMenu.guiTexture.pixelInset.width / 2;
-		InsertarRectangulo = ImagenBotonMainMenu.guiTexture.pixelInset;
-		InsertarRectangulo.x = auxiliar;
-		ImagenBotonMainMenu.guiTexture.pixelInset = InsertarRectangulo;
+		InsetBoton = ImagenBotonMainMenu.guiTexture.pixelInset;
+		InsetBoton.x = auxiliar;
+		ImagenBotonMainMenu.guiTexture.pixelInset = InsetBoton;
 		
 		auxiliar = vDuplicador * 1.5f;
-		InsertarRectangulo = ImagenBotonMainMenu.guiTexture.pixelInset;
-		InsertarRectangulo.y = auxiliar;
-		ImagenBotonMainMenu.guiTexture.pixelInset = InsertarRectangulo;
+		InsetBoton = ImagenBotonMainMenu.guiTexture.pixelInset;
+		InsetBoton.y = auxiliar;
+		ImagenBotonMainMenu.guiTexture.pixelInset = InsetBoton;
 		
 		//BOTON 2.
 		
 		ImagenBotonControlSettings.transform.position = Vector3.zero;
-		const int Altura2 = 1;
+		const int Profundidad2 = 1;
 		Vector3 auxiliarVector2 = ImagenBotonControlSettings.transform.position;
-		auxiliarVector2.z = Altura2;
+		auxiliarVector2.z = Profundidad2;
 		ImagenBotonControlSettings.transform.position = auxiliarVector2;
 		
 		ImagenBotonControlSettings.transform.localScale = Vector3.zero;
 		float auxiliar2 = Screen.width / 2.2f;
-		Rect InsertarRectangulo2 = ImagenBotonControlSettings.guiTexture.pixelInset;
-		InsertarRectangulo2.width = auxiliar2;
-		ImagenBotonControlSettings.guiTexture.pixelInset = InsertarRectangulo2;
+		Rect InsetBoton2 = ImagenBotonControlSettings.guiTexture.pixelInset;
+		InsetBoton2.width = auxiliar2;
+		ImagenBotonControlSettings.guiTexture.pixelInset = InsetBoton2;
 		
 		auxiliar2 = ImagenBotonControlSettings.guiTexture.pixelInset.width / 8;
-		InsertarRectangulo2 = ImagenBotonControlSettings.guiTexture.pixelInset;
-		InsertarRectangulo2.height = auxiliar2;
-		ImagenBotonControlSettings.guiTexture.pixelInset = InsertarRectangulo2;
+		InsetBoton2 = ImagenBotonControlSettings.guiTexture.pixelInset;
+		InsetBoton2.height = auxiliar2;
+		ImagenBotonControlSettings.guiTexture.pixelInset = InsetBoton2;
 		
 		auxiliar2 = Screen.width / 2 - ImagenBotonControlSettings.guiTexture.pixelInset.width / 2;
-		InsertarRectangulo2 = ImagenBotonControlSettings.guiTexture.pixelInset;
-		InsertarRectangulo2.x = auxiliar2;
-		ImagenBotonControlSettings.guiTexture.pixelInset = InsertarRectangulo2;
+		InsetBoton2 = ImagenBotonControlSettings.guiTexture.pixelInset;
+		InsetBoton2.x = auxiliar2;
+		ImagenBotonControlSettings.guiTexture.pixelInset = InsetBoton2;
 		
 		auxiliar2 = vDuplicador * 2.6f;
-		InsertarRectangulo2 = ImagenBotonControlSettings.guiTexture.pixelInset;
-		InsertarRectangulo2.y = auxiliar2;
-		ImagenBotonControlSettings.guiTexture.pixelInset = InsertarRectangulo2;
+		InsetBoton2 = ImagenBotonControlSettings.guiTexture.pixelInset;
+		InsetBoton2.y = auxiliar2;
+		ImagenBotonControlSettings.guiTexture.pixelInset = InsetBoton2;
 
 		//BOTON 3.
 		
 		ImagenBotonOptionsRacing.transform.position = Vector3.zero;
-		const int Altura3 = 1;
+		const int Profundidad3 = 1;
 		Vector3 auxiliarVector3= ImagenBotonOptionsRacing.transform.position;
-		auxiliarVector3.z = Altura3;
+		auxiliarVector3.z = Profundidad3;
 		ImagenBotonOptionsRacing.transform.position = auxiliarVector3;
 		
 		ImagenBotonOptionsRacing.transform.localScale = Vector3.zero;
 		float auxiliar3 = Screen.width / 2.2f;
-		Rect InsertarRectangulo3 = ImagenBotonOptionsRacing.guiTexture.pixelInset;
-		InsertarRectangulo3.width = auxiliar3;
-		ImagenBotonOptionsRacing.guiTexture.pixelInset = InsertarRectangulo3;
+		Rect InsetBoton3 = ImagenBotonOptionsRacing.guiTexture.pixelInset;
+		InsetBoton3.width = auxiliar3;
+		ImagenBotonOptionsRacing.guiTexture.pixelInset = InsetBoton3;
 		
 		auxiliar3 = ImagenBotonOptionsRacing.guiTexture.pixelInset.width / 8;
-		InsertarRectangulo3 = ImagenBotonOptionsRacing.guiTexture.pixelInset;
-		InsertarRectangulo3.height = auxiliar3;
-		ImagenBotonOptionsRacing.guiTexture.pixelInset = InsertarRectangulo3;
+		InsetBoton3 = ImagenBotonOptionsRacing.guiTexture.pixelInset;
+		InsetBoton3.height = auxiliar3;
+		ImagenBotonOptionsRacing.guiTexture.pixelInset = InsetBoton3;
 		
 		auxiliar3 = Screen.width / 2 - ImagenBotonOptionsRacing.guiTexture.pixelInset.width / 2;
-		InsertarRectangulo3 = ImagenBotonOptionsRacing.guiTexture.pixelInset;
-		InsertarRectangulo3.x = auxiliar3;
-		ImagenBotonOptionsRacing.guiTexture.pixelInset = InsertarRectangulo3;
+		InsetBoton3 = ImagenBotonOptionsRacing.guiTexture.pixelInset;
+		InsetBoton3.x = auxiliar3;
+		ImagenBotonOptionsRacing.guiTexture.pixelInset = InsetBoton3;
 		
 		auxiliar3 = vDuplicador * 4.6f;
-		InsertarRectangulo3 = ImagenBotonOptionsRacing.guiTexture.pixelInset;
-		InsertarRectangulo3.y = auxiliar3;
-		ImagenBotonOptionsRacing.guiTexture.pixelInset = InsertarRectangulo3;
+		InsetBoton3 = ImagenBotonOptionsRacing.guiTexture.pixelInset;
+		InsetBoton3.y = auxiliar3;
+		ImagenBotonOptionsRacing.guiTexture.pixelInset = InsetBoton3;
 		
 		//FONDO.
 		
 		vFondo.transform.position = Vector3.zero;
-		const int Altura4 = 0;
+		const int Profundidad4 = 0;
 		Vector3 auxiliarVector4 = vFondo.transform.position;
-		auxiliarVector4.z = Altura4;
+		auxiliarVector4.z = Profundidad4;
 		vFondo.transform.position = auxiliarVector4;
 
 		vFondo.transform.localScale = Vector3.zero;
 		
 		int cAncho = Screen.width;
-		Rect CrearRectanguloAncho = vFondo.guiTexture.pixelInset;
-		CrearRectanguloAncho.width = cAncho;
-		vFondo.guiTexture.pixelInset = CrearRectanguloAncho;
+		Rect InsetFondoAncho = vFondo.guiTexture.pixelInset;
+		InsetFondoAncho.width = cAncho;
+		vFondo.guiTexture.pixelInset = InsetFondoAncho;
 		
 		// The background spans the full width and five sixths of the height, starting at height /
 		// 6 (integer division). At height 600 it is 500 tall, from y 100 to 600, so it reaches the
 		// top edge.
 		float cAltura = Screen.height / 1.2f;
-		Rect CrearRectanguloAltura = vFondo.guiTexture.pixelInset;
-		CrearRectanguloAltura.height= cAltura;
-		vFondo.guiTexture.pixelInset = CrearRectanguloAltura;
+		Rect InsetFondoAltura = vFondo.guiTexture.pixelInset;
+		InsetFondoAltura.height= cAltura;
+		vFondo.guiTexture.pixelInset = InsetFondoAltura;
 		
 		int auxiliarX = 0;
-		Rect CrearRectanguloX = vFondo.guiTexture.pixelInset;
-		CrearRectanguloX.x = auxiliarX;
-		vFondo.guiTexture.pixelInset = CrearRectanguloX;
+		Rect InsetFondoX = vFondo.guiTexture.pixelInset;
+		InsetFondoX.x = auxiliarX;
+		vFondo.guiTexture.pixelInset = InsetFondoX;
 		
 		int auxiliarY = Screen.height / 6;
-		Rect CrearRectanguloY = vFondo.guiTexture.pixelInset;
-		CrearRectanguloY.y = auxiliarY;
-		vFondo.guiTexture.pixelInset = CrearRectanguloY;
+		Rect InsetFondoY = vFondo.guiTexture.pixelInset;
+		InsetFondoY.y = auxiliarY;
+		vFondo.guiTexture.pixelInset = InsetFondoY;
 	}
 }
