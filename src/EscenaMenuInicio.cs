@@ -139,12 +139,11 @@ public class EscenaMenuInicio : MonoBehaviour
                         {
                             if (ImagenBotonClasificacionMundial.HitTest(Input.GetTouch(i).position))
                             {
-                                // Standings can be armed when a championship is in progress with
-                                // Continue enabled, or finished (state 2); otherwise the tap does
-                                // nothing.
-                                if ((PlayerPrefs.GetInt("Estado_Mundial",0) > 0 
+                                // Standings can be armed only when a championship state is saved
+                                // (greater than 0) and Continue is enabled. Either missing, and
+                                // the tap does nothing.
+                                if (PlayerPrefs.GetInt("Estado_Mundial",0) > 0 
                                     && PlayerPrefs.GetInt("BotonContinuarMundialActivado",0) == 1)
-                                    || PlayerPrefs.GetInt("Estado_Mundial",0) == 2)
                                 {
                                     var alpha = 0.7f;
                                     var color = ImagenBotonClasificacionMundial.color;

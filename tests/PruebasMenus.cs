@@ -18,7 +18,7 @@ public class PruebasMenus : Prueba
 	[InlineData("BotonContinuarMundial", 1, 1, "ESCENA_INTERMEDIA_CARRERA")]
 	[InlineData("BotonContinuarMundial", 2, 0, "MENU_PRINCIPAL")]
 	[InlineData("BotonClasificacionMundial", 1, 1, "ESCENA_RESULT_CLASIFICACION")]
-	[InlineData("BotonClasificacionMundial", 2, 0, "ESCENA_RESULT_CLASIFICACION")]
+	[InlineData("BotonClasificacionMundial", 2, 0, "MENU_PRINCIPAL")]
 	[InlineData("BotonLogros", 0, 0, "ESCENA_LOGROS")]
 	[InlineData("BotonRankingCircuitos", 0, 0, "MENU_RANKING_CIRCUITOS")]
 	[InlineData("BotonOptions", 0, 0, "MENU_OPTIONS")]
