@@ -10,15 +10,15 @@ public class EscenaListadoTiempos : MonoBehaviour
 	public GUISkin MiSkinTABLAVACIA;
 	
 	/// <summary>
-	/// Field initializers read the screen size when the object is created. A later resize or
-	/// rotation does not update these values.
+	/// Awake reads the screen size when the scene loads. A later resize or rotation does not
+	/// update these values.
 	/// </summary>
-	private int AnchoPantalla = Screen.width;
+	private int AnchoPantalla;
 	/// <summary>
 	/// Each of the four data columns is a fifth of the screen wide, and the spacer takes 0.3 of a
 	/// column. That gives 4.3/5 = 86% of the width.
 	/// </summary>
-	private float AnchoFila = Screen.width / 5;
+	private float AnchoFila;
 	private int selected = -1;
 	private float scrollVelocity;
 	private float timeTouchPhaseEnded;
@@ -44,6 +44,9 @@ public class EscenaListadoTiempos : MonoBehaviour
 	
 	public virtual void Awake()
 	{
+		AnchoPantalla = Screen.width;
+		AnchoFila = Screen.width / 5;
+		
 		SituarBotones();
 		
   		// Font size tracks the screen width: an 800-pixel-wide screen gives size 16 in all three
