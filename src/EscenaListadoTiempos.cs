@@ -33,7 +33,7 @@ public class EscenaListadoTiempos : MonoBehaviour
 	private float AltoCarta;
 	
 		
-	private UnityScript.Lang.Array received_data;
+	private string[] received_data;
 	private int NumeroScores;
 	
 	public GUITexture ImagenBotonMenuPrincipal;
@@ -157,9 +157,9 @@ public class EscenaListadoTiempos : MonoBehaviour
 			
 			// Index i*3 is the name, i*3+1 the time and i*3+2 the model. For row 2 that is entries
 			// 6, 7 and 8.
-			var Nombre = (string)received_data[datoNombre];
-			var Tiempo = (string)received_data[datoTiempo];
-			var Vehiculo = (string)received_data[datoVehiculo];
+			var Nombre = received_data[datoNombre];
+			var Tiempo = received_data[datoTiempo];
+			var Vehiculo = received_data[datoVehiculo];
 			
 			
   			GUILayout.BeginHorizontal();
@@ -188,11 +188,11 @@ public class EscenaListadoTiempos : MonoBehaviour
 		if (w.error != null) Debug.Log("ERROR");
 		// Server response is a flat list split on "</next>": each score is three entries in order
 		// name, time, truck model. The text after the last separator is not a score.
-		received_data = (UnityScript.Lang.Array)System.Text.RegularExpressions.Regex.Split(w.text,"</next>");
+		received_data = System.Text.RegularExpressions.Regex.Split(w.text,"</next>");
 		
 		// A reply with no separator gives one entry, so (1-1)/3 = 0 rows. Seven entries give
 		// (7-1)/3 = 2 rows. Integer division drops any partial triple.
-		NumeroScores = (received_data.length -1 )/ 3;
+		NumeroScores = (received_data.Length -1 )/ 3;
 	}
 	
 	/// <summary>

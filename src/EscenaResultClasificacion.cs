@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class EscenaResultClasificacion : MonoBehaviour {
@@ -28,7 +27,7 @@ public class EscenaResultClasificacion : MonoBehaviour {
 	
 	private int[,] MatrizPuntuaciones;
 	private int[] ArrayPuntuacionesTotales;
-	private Array ArrayPuntosTotales;
+	private int[] ArrayPuntosTotales;
 	private string[] ArrayPilotos;
 	
 	public GameObject Fondo;
@@ -63,11 +62,11 @@ public class EscenaResultClasificacion : MonoBehaviour {
 	
 		// Totals start at zero and CalcularPuntuacionTotal adds into them, so it must run exactly
 		// once after the matrix is filled; a second call would double every total.
-		ArrayPuntuacionesTotales = (int[])new Array(16).ToBuiltin(typeof(int));
-		ArrayPuntosTotales = new Array(16);
+		ArrayPuntuacionesTotales = new int[16];
+		ArrayPuntosTotales = new int[16];
 		// Only ten names are filled, so only rows 0 to 9 can be shown; row 0 is always the
 		// player's own stored name.
-		ArrayPilotos = (string[])new Array(PlayerPrefs.GetString("NombrePiloto"), "CALLAHAN", "HARRY", "NITRO", "CJ", "MAC", "F. CLINT", "A. MARCUS", "DONOBAN", "LEE").ToBuiltin(typeof(string));
+		ArrayPilotos = new string[] {PlayerPrefs.GetString("NombrePiloto"), "CALLAHAN", "HARRY", "NITRO", "CJ", "MAC", "F. CLINT", "A. MARCUS", "DONOBAN", "LEE"};
 	
 		CalcularPuntuacionTotal();
 	
@@ -79,12 +78,11 @@ public class EscenaResultClasificacion : MonoBehaviour {
 				ArrayPuntosTotales[i] = ArrayPuntuacionesTotales[i];
 			}
 		
-			ArrayPuntosTotales.Sort();
+			System.Array.Sort(ArrayPuntosTotales);
 		
 			// Sorting puts the highest total at index 15, so the title counts when the player's
-			// total equals the top score, ties included. object.Equals compares the boxed int
-			// values, not references.
-			if(object.Equals(ArrayPuntosTotales[15], ArrayPuntuacionesTotales[0])){		
+			// total equals the top score, ties included.
+			if(ArrayPuntosTotales[15] == ArrayPuntuacionesTotales[0]){		
 				PlayerPrefs.SetInt("CampeonatosGanados",( PlayerPrefs.GetInt("CampeonatosGanados") + 1));
 			}
 		
