@@ -8,7 +8,7 @@ public class Collisionador : MonoBehaviour
     
     private AudioSource SoundImpacto;
     public AudioClip ClipImpacto;
-    private float crashTime;
+    private float crashTime = 0.2f;
     private int NumeroImpactos;
 
     public GameObject[] Cristales;
@@ -16,11 +16,6 @@ public class Collisionador : MonoBehaviour
 
     public bool DesactivarCristalesRotos;
 
-    public Collisionador()
-    {
-        this.crashTime = 0.2f;
-    }
-    
     public virtual void Awake()
     {
         

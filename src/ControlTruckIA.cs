@@ -28,8 +28,8 @@ public class ControlTruckIA : MonoBehaviour
 
     private GameObject ObjetoWayPoint;
     public Waypoint ActiveWaypoint;
-    private float DistanciaMinimaPunto;
-    private float DistanciaFrenado;
+    private float DistanciaMinimaPunto = 40;
+    private float DistanciaFrenado = 100;
 
     public string WaypointString;
 
@@ -42,13 +42,6 @@ public class ControlTruckIA : MonoBehaviour
 
     private GestionarSalida ScriptGestionarSalida;
 
-    public ControlTruckIA()
-    {
-        this.DistanciaMinimaPunto = 40;
-        this.DistanciaFrenado = 100;
-    }
-    
-    
     public virtual void Awake()
     {
 

@@ -76,7 +76,7 @@ public class EscenaLogros : MonoBehaviour
 	private float scrollVelocity;
 	private float timeTouchPhaseEnded;
 	private float previousDelta;
-	private float inertiaDuration;
+	private float inertiaDuration = 0.5f;
 	//Desplaamiento latera usando dedos
 	
 	public Vector2 scrollPosition;	
@@ -85,13 +85,6 @@ public class EscenaLogros : MonoBehaviour
 	private AudioSource EfectoSonidoBoton;
 	
 	public GUIText Titulo;
-	
-	public EscenaLogros ()
-	{
-		//Posicion y desplazamiento Scroll
-		selected = -1;
-		inertiaDuration = 0.5f;
-	}
 	
 	public virtual void Awake ()
 	{
