@@ -26,18 +26,14 @@ public class EscenaIntroducirNombre : MonoBehaviour
 	//AUDIO BOTONES///////////////
   	AudioSource EfectoSonidoBoton;
   
-  	public EscenaIntroducirNombre()
-  	{
-		AnchoTextField = Screen.width/4;
-		PosX = Screen.width/2 - AnchoTextField/2;
-		PosY = Screen.height/3;
-  	}
-  
   	////////////////////////////////// START //////////////      
 	
 	
 	public void Awake () 
 	{
+		AnchoTextField = Screen.width/4;
+		PosX = Screen.width/2 - AnchoTextField/2;
+		PosY = Screen.height/3;
 		//Situamos los botones en la pantalla
 		SituarBotones();
 		MiSkin.label.fontSize = Screen.width/50;

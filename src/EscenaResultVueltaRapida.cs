@@ -47,16 +47,12 @@ public class EscenaResultVueltaRapida : MonoBehaviour
 
     private AudioSource EfectoSonidoBoton;
 
-    public EscenaResultVueltaRapida()
+    public virtual void Awake()
     {
         // The row width uses integer division of the screen width. For example, 1280 gives 256 px
         // per column, and the leading spacer is 256/2.5 = 102.4 px.
         AnchoPantalla = Screen.width;
         AnchoFila = Screen.width / 5;
-    }
-
-    public virtual void Awake()
-    {
         SituarBotones();
         // The font size scales with screen width so the table keeps its proportions. For example,
         // 1280/50 gives 25.
