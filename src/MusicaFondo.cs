@@ -25,8 +25,7 @@ public class MusicaFondo : MonoBehaviour {
 		// destroyed.
 		SoundSource = (AudioSource)gameObject.AddComponent(typeof(AudioSource));
 		
-		GameObject[] obj = null;
-		obj = GameObject.FindGameObjectsWithTag("ObjetoMusicaFondo");		
+		GameObject[] obj = GameObject.FindGameObjectsWithTag("ObjetoMusicaFondo");		
 		
 		//Se comprueba que no existe ningun otro objeto con la musica de fondo en el Array obj.
 		if(obj.Length > 1){
